@@ -6,7 +6,11 @@ namespace ELTSnapDeveloper
         SMTP,
         Parameter,
         Package,
-        Environemnt
+        Environemnt,
+        Connection,
+        Project,
+        SystemVariable,
+        EnvironmentVariable
     };
 
     public enum ArgumentDirectionEnum
