@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Microsoft.Win32.TaskScheduler;
-using Microsoft.PowerShell;
 using System.Management.Automation;
 
 namespace ELTSnapDeveloper

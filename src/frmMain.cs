@@ -6,9 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DatabaseWrapper.Controller;
-using DatabaseWrapper.Model;
-using RunSnap.Controller;
 
 namespace ELTSnapDeveloper
 {

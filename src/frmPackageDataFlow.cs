@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ELTSnapDeveloper.Controller;
-using ELTSnapDeveloper.TaskcheduleHandler;
 
 namespace ELTSnapDeveloper
 {

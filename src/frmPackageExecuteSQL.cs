@@ -1,6 +1,4 @@
-using DatabaseWrapper.Core;
 using ELTSnapDeveloper.Controller;
-using ELTSnapDeveloper.Models;
 using System;
 using System.ComponentModel;
 using System.Configuration;

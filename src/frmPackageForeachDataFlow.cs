@@ -1,5 +1,3 @@
-using RunSnap;
-using SnapMart;
 using System;
 using System.Configuration;
 using System.Data;
