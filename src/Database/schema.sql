@@ -251,9 +251,9 @@ CREATE TABLE IF NOT EXISTS elt.project_rule (
   rule_qualifier NVARCHAR(256) NULL
 );
 INSERT IGNORE INTO elt.project_rule VALUES
-  ('5b0c3c52-6f0e-4c1a-9a43-1d6f0c2a7e01', 'Wait for reference projects', 'All reference projects completed'),
-  ('5b0c3c52-6f0e-4c1a-9a43-1d6f0c2a7e02', 'Wait for reference projects', 'Any reference project completed'),
-  ('5b0c3c52-6f0e-4c1a-9a43-1d6f0c2a7e03', 'Limit runs', 'At most rule quantity runs per rule date part');
+  ('5b0c3c52-6f0e-4c1a-9a43-1d6f0c2a7e01', 'Wait for all reference projects', 'Every reference project has completed'),
+  ('5b0c3c52-6f0e-4c1a-9a43-1d6f0c2a7e02', 'Wait for any reference project', 'At least one reference project has completed'),
+  ('5b0c3c52-6f0e-4c1a-9a43-1d6f0c2a7e03', 'Limit runs', 'At most the rule quantity of runs per rule date part');
 
 CREATE TABLE IF NOT EXISTS elt.project_rule_constraints (
   id CHAR(36) NOT NULL PRIMARY KEY,
