@@ -14,6 +14,10 @@ install_missing() {
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
   fi
+  export PATH="$PATH:$HOME/.dotnet/tools"
+  command -v pwsh >/dev/null || dotnet tool install --global PowerShell --version 7.6.10 >/dev/null
+  # The Azure cmdlets the key vault scripts call come from the stand-in module.
+  export PSModulePath="$ROOT/stubs/PowerShell/Modules${PSModulePath:+:$PSModulePath}"
 }
 
 # start_mariadb DATADIR SOCKET: a MariaDB of its own, in its own folder, on its own socket, no TCP.

@@ -9,6 +9,9 @@ if ! mariadb --socket="$ELT_MARIADB_SOCKET" -e "SELECT 1" >/dev/null 2>&1; then
   for _ in $(seq 60); do mariadb --socket="$ELT_MARIADB_SOCKET" -e "SELECT 1" >/dev/null 2>&1 && break; sleep 0.5; done
 fi
 mariadb --socket="$ELT_MARIADB_SOCKET" -e "SELECT 1 FROM elt.project LIMIT 1" >/dev/null 2>&1 || load_schema "$ELT_MARIADB_SOCKET"
+# The Key Vault stand-in keeps vaults as folders; give a new store one vault to work with.
+export ELT_KEYVAULT_DIR="${ELT_KEYVAULT_DIR:-$HOME/.elt-keyvault}"
+[ -n "$(find "$ELT_KEYVAULT_DIR" -mindepth 1 -maxdepth 1 -type d 2>/dev/null)" ] || mkdir -p "$ELT_KEYVAULT_DIR/local-vault"
 start_xvfb
 cd "$ROOT"
 dotnet build src/Developer.csproj -v q -nologo

@@ -72,7 +72,8 @@ namespace ELTSnapDeveloper.Tests
                     timer.Stop();
                     seen = form;
                     try { act(form); } catch (Exception ex) { error = ex; }
-                    if (!form.IsDisposed && form.Visible)
+                    // A dialog whose result is set closes by itself when its loop next turns.
+                    if (!form.IsDisposed && form.Visible && (form.DialogResult == DialogResult.None || form.DialogResult == DialogResult.Ignore))
                     {
                         form.DialogResult = DialogResult.Cancel;
                         form.Close();

@@ -61,9 +61,8 @@ namespace ELTSnapDeveloper.View.AddEditForms
         {
             // The call runs on the UI thread. The button's DialogResult of OK closes a modal
             // dialog once the message box is dismissed.
-            _keyVault.AddSecret(cbKeyVaultName.Text, txtName.Text, txtValue.Text, txtType.Text);
-
-            MessageBox.Show(@"Secret successfully saved!", @"Message", MessageBoxButtons.OK,
+            if (_keyVault.AddSecret(cbKeyVaultName.Text, txtName.Text, txtValue.Text, txtType.Text))
+                MessageBox.Show(@"Secret successfully saved!", @"Message", MessageBoxButtons.OK,
                 MessageBoxIcon.Information);
         }
 
