@@ -14,7 +14,8 @@ install_missing() {
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
   fi
-  export PATH="$PATH:$HOME/.dotnet/tools"
+  # cmd.exe's stand-in; pwsh, the .NET tool.
+  export PATH="$ROOT/stubs/bin:$PATH:$HOME/.dotnet/tools"
   command -v pwsh >/dev/null || dotnet tool install --global PowerShell --version 7.6.10 >/dev/null
   # The Azure cmdlets the key vault scripts call come from the stand-in module.
   export PSModulePath="$ROOT/stubs/PowerShell/Modules${PSModulePath:+:$PSModulePath}"
@@ -36,16 +37,20 @@ start_mariadb() {
   echo "MariaDB did not start; see $data/error.log" >&2; return 1
 }
 
-# load_schema SOCKET: the metadata databases and their objects, from src/Database/schema.sql.
+# load_schema SOCKET: the metadata databases and their objects, from src/Database/schema.sql, and
+# the SQL Server Agent stand-in.
 load_schema() {
   mariadb --socket="$1" < "$ROOT/src/Database/schema.sql"
+  mariadb --socket="$1" < "$ROOT/stubs/msdb/msdb.sql"
 }
 
 # start_xvfb: a display for Windows Forms, unless one is set already.
 start_xvfb() {
   if [ -z "${DISPLAY:-}" ]; then
-    export DISPLAY=:99
-    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    local n=99
+    while [ -e "/tmp/.X$n-lock" ]; do n=$((n + 1)); done
+    export DISPLAY=":$n"
+    Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
     sleep 1
   fi
 }

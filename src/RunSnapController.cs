@@ -42,7 +42,7 @@ namespace ELTSnapDeveloper
                     Task task = null;
                     // GetFolder is called before the null check further down, so if the folder is
                     // missing this lookup already fails and the outer catch handles it.
-                    foreach (Task t in ts.GetFolder(frolderName).AllTasks)
+                    foreach (Task t in ts.GetFolder(frolderName)?.AllTasks ?? new Task[0])
                     {
                         // Names compare case-sensitively; if several tasks match, the last one
                         // wins.

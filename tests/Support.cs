@@ -96,7 +96,9 @@ namespace ELTSnapDeveloper.Tests
             string text = null;
             WhenShown(f => f.Text == title, box =>
             {
-                text = string.Join(" ", box.Controls.Cast<Control>().Where(c => !(c is Button)).Select(c => c.Text));
+                // Mono's message box draws its text: it is read from the box's own string fields.
+                text = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
                 var choice = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
                 if (choice != null) choice.PerformClick(); else box.Close();
             }, trigger);

@@ -827,6 +827,18 @@ BEGIN
   WHERE l.parameter_name = parameter_name ORDER BY p.project_name;
 END //
 
+-- ================================================================ scheduling
+-- An Agent job, without a schedule, that runs the project with the runtime program.
+CREATE OR REPLACE PROCEDURE elt.`Create SQL Agent Job`(IN runtime_executable NVARCHAR(256), IN runtime_directory NVARCHAR(1024),
+  IN server_name NVARCHAR(256), IN database_name NVARCHAR(256), IN project_name NVARCHAR(128))
+BEGIN
+  DECLARE v_job NVARCHAR(128) DEFAULT CONCAT('ELT - ', project_name);
+  CALL msdb.sp_add_job(v_job, CONCAT('Runs the ELT project ', project_name, '.'));
+  CALL msdb.sp_add_jobstep(v_job, 'Run project', 'CmdExec',
+    CONCAT('cd "', runtime_directory, '" && ', runtime_executable, ' -server "', server_name, '" -database "', database_name, '" -project "', project_name, '"'));
+  CALL msdb.sp_add_jobserver(v_job, '(local)');
+END //
+
 -- ================================================================ runtime jobs
 CREATE OR REPLACE PROCEDURE dbo.`Save Job`(IN job_id INT, IN job_name NVARCHAR(256), IN enabled CHAR(1), IN description LONGTEXT, IN created_by NVARCHAR(128))
 BEGIN
