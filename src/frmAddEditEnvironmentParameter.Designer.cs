@@ -86,6 +86,8 @@ namespace ELTSnapDeveloper
             this.cbEnvironmentNames.Size = new System.Drawing.Size(321, 24);
             this.cbEnvironmentNames.TabIndex = 0;
             this.cbEnvironmentNames.TextChanged += new System.EventHandler(this.CbEnvironmentNames_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cbEnvironmentNames.SelectedIndexChanged += new System.EventHandler(this.CbEnvironmentNames_TextChanged);
             // 
             // label4
             // 

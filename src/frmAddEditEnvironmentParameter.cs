@@ -50,7 +50,7 @@ namespace ELTSnapDeveloper
         public frmAddEditEnvironmentParameter(EnvironmentModel model)
         {
             InitializeComponent();
-            _validation = new ValidationController(Enums.InputType.EnvironmentParameter, 
+            _validation = new ValidationController(4,
                 toolStripStatusLabel);
             LoadData(model);
         }
