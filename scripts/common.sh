@@ -15,7 +15,7 @@ install_missing() {
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
   fi
   # cmd.exe's stand-in; pwsh, the .NET tool.
-  export PATH="$ROOT/stubs/bin:$PATH:$HOME/.dotnet/tools"
+  export PATH="$ROOT/stubs/path:$PATH:$HOME/.dotnet/tools"
   command -v pwsh >/dev/null || dotnet tool install --global PowerShell --version 7.6.10 >/dev/null
   # The Azure cmdlets the key vault scripts call come from the stand-in module.
   export PSModulePath="$ROOT/stubs/PowerShell/Modules${PSModulePath:+:$PSModulePath}"
