@@ -301,7 +301,7 @@ namespace ELTSnapDeveloper
 		}
 		/// <summary>
 		/// Expects at least one row for the name; an empty result throws on Rows[0]. Columns read:
-		/// 0 name, 1 value, 2 reference, 4 type, 5 key vault name.
+		/// 0 name, 1 value, 2 reference, 3 type, 4 key vault name.
 		/// </summary>
 		private ParameterModel BuildParameterModel(string parameterTag)
 		{
@@ -311,11 +311,11 @@ namespace ELTSnapDeveloper
 			parameterModel.ParameterName = workTable.Tables[0].Rows[0][0].ToString();
 			parameterModel.ParameterValue = workTable.Tables[0].Rows[0][1].ToString();
 			parameterModel.ParameterReference = workTable.Tables[0].Rows[0][2].ToString();
-			parameterModel.ParameterType = workTable.Tables[0].Rows[0][4].ToString();
-			// Connection string secrets are always typed as String, whatever column 4 holds.
+			parameterModel.ParameterType = workTable.Tables[0].Rows[0][3].ToString();
+			// Connection string secrets are always typed as String, whatever column 3 holds.
 			if (parameterModel.ParameterName.EndsWith("_ConnectString"))
 				parameterModel.ParameterType = "String";
-			parameterModel.KeyVaultName = workTable.Tables[0].Rows[0][5].ToString();
+			parameterModel.KeyVaultName = workTable.Tables[0].Rows[0][4].ToString();
 			parameterModel.ProjectId = _projectID;
 			return parameterModel;
 		}

@@ -554,7 +554,7 @@ namespace ELTSnapDeveloper
             // reloads both lists and clears the selection, so the sentinel never remains selected.
             if (cbSourceConnection.SelectedItem as string == "Add Data Connection")
             {
-                using (frmAddOleDBConnection frmAddOleDBConnection = new frmAddOleDBConnection(_projectID))
+                using (frmAddEditOleDbConnection frmAddOleDBConnection = new frmAddEditOleDbConnection(new ConnectionModel { ProjectId = _projectID }))
                 {
                     frmAddOleDBConnection.ShowDialog();
                     LoadConnections();
@@ -567,7 +567,7 @@ namespace ELTSnapDeveloper
         {
             if (cboDestinationConnection.SelectedItem as string == "Add Data Connection")
             {
-                using (frmAddOleDBConnection frmAddOleDBConnection = new frmAddOleDBConnection(_projectID))
+                using (frmAddEditOleDbConnection frmAddOleDBConnection = new frmAddEditOleDbConnection(new ConnectionModel { ProjectId = _projectID }))
                 {
                     frmAddOleDBConnection.ShowDialog();
                     LoadConnections();

@@ -530,7 +530,7 @@ namespace ELTSnapDeveloper
             // the connection.
             if (cbSourceConnection.SelectedItem as string == "Add Data Connection")
             {
-                using (frmAddOleDBConnection frm = new frmAddOleDBConnection(_projectID))
+                using (frmAddEditOleDbConnection frm = new frmAddEditOleDbConnection(new ConnectionModel { ProjectId = _projectID }))
                 {
                     frm.ShowDialog();
                     LoadConnection();

@@ -436,7 +436,7 @@ namespace ELTSnapDeveloper
             // the selection so the command entry never stays selected.
             if ((cbForEachConnection.SelectedItem as string) == "Add Data Connection")
             {
-                using (frmAddOleDBConnection frm = new frmAddOleDBConnection(_projectID))
+                using (frmAddEditOleDbConnection frm = new frmAddEditOleDbConnection(new ConnectionModel { ProjectId = _projectID }))
                 {
                     frm.ShowDialog();
                     this.LoadConnections();
@@ -449,7 +449,7 @@ namespace ELTSnapDeveloper
         {
             if ((cbSourceConnection.SelectedItem as string) == "Add Data Connection")
             {
-                using (frmAddOleDBConnection frm = new frmAddOleDBConnection(_projectID))
+                using (frmAddEditOleDbConnection frm = new frmAddEditOleDbConnection(new ConnectionModel { ProjectId = _projectID }))
                 {
                     frm.ShowDialog();
                     this.LoadConnections();
@@ -462,7 +462,7 @@ namespace ELTSnapDeveloper
         {
             if ((cbDestinationConnection.SelectedItem as string) == "Add Data Connection")
             {
-                using (frmAddOleDBConnection frm = new frmAddOleDBConnection(_projectID))
+                using (frmAddEditOleDbConnection frm = new frmAddEditOleDbConnection(new ConnectionModel { ProjectId = _projectID }))
                 {
                     frm.ShowDialog();
                     this.LoadConnections();

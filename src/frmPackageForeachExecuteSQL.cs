@@ -273,7 +273,7 @@ namespace ELTSnapDeveloper
             // the chosen connection.
             if (this.cbForeachConnection.SelectedItem as string == "Add Data Connection")
             {
-                using (frmAddOleDBConnection connection = new frmAddOleDBConnection(this._projectID))
+                using (frmAddEditOleDbConnection connection = new frmAddEditOleDbConnection(new ConnectionModel { ProjectId = this._projectID }))
                 {
                     connection.ShowDialog();
                     // LoadConnections clears and refills both combo boxes, so the other box's
@@ -288,7 +288,7 @@ namespace ELTSnapDeveloper
         {
             if (this.cbConnection.SelectedItem as string == "Add Data Connection")
             {
-                using (frmAddOleDBConnection connection = new frmAddOleDBConnection(this._projectID))
+                using (frmAddEditOleDbConnection connection = new frmAddEditOleDbConnection(new ConnectionModel { ProjectId = this._projectID }))
                 {
                     connection.ShowDialog();
                     this.LoadConnections();
