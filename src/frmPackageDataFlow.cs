@@ -1306,6 +1306,8 @@ namespace ELTSnapDeveloper
             this.cboDestinationConnection.SelectedIndexChanged += new System.EventHandler(this.cboDestinationConnection_SelectedIndexChanged);
             this.cboDestinationConnection.DropDownClosed += new System.EventHandler(this.CboDestinationConnection_DropDownClosed);
             this.cboDestinationConnection.TextChanged += new System.EventHandler(this.CboDestinationConnection_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cboDestinationConnection.SelectedIndexChanged += new System.EventHandler(this.CboDestinationConnection_TextChanged);
             // 
             // lblSourceConnection
             // 
@@ -1420,6 +1422,8 @@ namespace ELTSnapDeveloper
             this.cbSourceConnection.SelectedIndexChanged += new System.EventHandler(this.cbSourceConnection_SelectedIndexChanged);
             this.cbSourceConnection.DropDownClosed += new System.EventHandler(this.CbSourceConnection_DropDownClosed);
             this.cbSourceConnection.TextChanged += new System.EventHandler(this.CbSourceConnection_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cbSourceConnection.SelectedIndexChanged += new System.EventHandler(this.CbSourceConnection_TextChanged);
             // 
             // statusStrip1
             // 

@@ -315,6 +315,8 @@ namespace ELTSnapDeveloper
             this.cbSourceConnection.SelectionChangeCommitted += new System.EventHandler(this.cbSourceConnection_SelectionChangeCommitted);
             this.cbSourceConnection.DropDownClosed += new System.EventHandler(this.CbSourceConnection_DropDownClosed);
             this.cbSourceConnection.TextChanged += new System.EventHandler(this.CbSourceConnection_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cbSourceConnection.SelectedIndexChanged += new System.EventHandler(this.CbSourceConnection_TextChanged);
             // 
             // txtPackageQualifier
             // 

@@ -233,6 +233,8 @@ namespace ELTSnapDeveloper
             this.cbDestinationConnection.SelectionChangeCommitted += new System.EventHandler(this.cbDestinationConnection_SelectionChangeCommitted);
             this.cbDestinationConnection.DropDownClosed += new System.EventHandler(this.CbDestinationConnection_DropDownClosed);
             this.cbDestinationConnection.TextChanged += new System.EventHandler(this.CbDestinationConnection_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cbDestinationConnection.SelectedIndexChanged += new System.EventHandler(this.CbDestinationConnection_TextChanged);
             // 
             // lblDestConnection
             // 
@@ -313,6 +315,8 @@ namespace ELTSnapDeveloper
             this.cbSourceConnection.SelectionChangeCommitted += new System.EventHandler(this.cbSourceConnection_SelectionChangeCommitted);
             this.cbSourceConnection.DropDownClosed += new System.EventHandler(this.CbSourceConnection_DropDownClosed);
             this.cbSourceConnection.TextChanged += new System.EventHandler(this.CbSourceConnection_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cbSourceConnection.SelectedIndexChanged += new System.EventHandler(this.CbSourceConnection_TextChanged);
             // 
             // label5
             // 
@@ -355,6 +359,8 @@ namespace ELTSnapDeveloper
             this.cbForEachConnection.SelectionChangeCommitted += new System.EventHandler(this.cbForEachConnection_SelectionChangeCommitted);
             this.cbForEachConnection.DropDownClosed += new System.EventHandler(this.CbForEachConnection_DropDownClosed);
             this.cbForEachConnection.TextChanged += new System.EventHandler(this.CbForEachConnection_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cbForEachConnection.SelectedIndexChanged += new System.EventHandler(this.CbForEachConnection_TextChanged);
             // 
             // txtPackageQualifier
             // 

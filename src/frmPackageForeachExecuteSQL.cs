@@ -603,7 +603,7 @@ namespace ELTSnapDeveloper
                     {
                         flag = false;
                     }
-                    if (this._validation.FirstKey[0] && (!this._validation.KeyUp(this.txtPackageQualifier, 0) || !flag || !this._validation.UniquePackageName(this.txtPackageName, 0, PackagePatternType.Foreach_Data_Flow)))
+                    if (this._validation.FirstKey[0] && (!this._validation.KeyUp(this.txtPackageQualifier, 0) || !flag || !this._validation.UniquePackageName(this.txtPackageName, 0, PackagePatternType.Foreach_Execute_Sql)))
                     {
                         break;
                     }
@@ -1007,6 +1007,8 @@ namespace ELTSnapDeveloper
             this.cbConnection.SelectionChangeCommitted += new System.EventHandler(this.cbConnection_SelectionChangeCommitted);
             this.cbConnection.DropDownClosed += new System.EventHandler(this.CbConnection_DropDownClosed);
             this.cbConnection.TextChanged += new System.EventHandler(this.CbConnection_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cbConnection.SelectedIndexChanged += new System.EventHandler(this.CbConnection_TextChanged);
             // 
             // txtForeachQuery
             // 
@@ -1038,6 +1040,8 @@ namespace ELTSnapDeveloper
             this.cbForeachConnection.SelectionChangeCommitted += new System.EventHandler(this.cbForeachConnection_SelectionChangeCommitted);
             this.cbForeachConnection.DropDownClosed += new System.EventHandler(this.CbForeachConnection_DropDownClosed);
             this.cbForeachConnection.TextChanged += new System.EventHandler(this.CbForeachConnection_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.cbForeachConnection.SelectedIndexChanged += new System.EventHandler(this.CbForeachConnection_TextChanged);
             // 
             // txtPackageQualifier
             // 

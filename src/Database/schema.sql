@@ -714,13 +714,19 @@ BEGIN
     row_expiration_date = VALUES(row_expiration_date), row_insert_date = VALUES(row_insert_date), row_update_date = VALUES(row_update_date);
 END //
 
--- Each Save … Config keeps the configuration and returns the statement the package runs.
+-- Each Save … Config keeps the configuration and returns the statement the package runs. A
+-- database parameter (@[$Project::<connection>_Database]) is resolved by the runtime.
+CREATE OR REPLACE FUNCTION elt.object_name(db NVARCHAR(256), sch NVARCHAR(128), tbl NVARCHAR(128)) RETURNS LONGTEXT DETERMINISTIC
+  RETURN CONCAT(IF(COALESCE(db, '') = '', '', IF(db LIKE '@[$%', CONCAT(db, '.'), CONCAT('[', db, '].'))), '[', COALESCE(sch, 'dbo'), '].[', COALESCE(tbl, ''), ']');
+
+-- Dimension load: the current rows are expired and the staged rows become the current ones.
 CREATE OR REPLACE PROCEDURE elt.`Save Dim Table Merge Config`(IN stg_server NVARCHAR(256), IN stg_database NVARCHAR(256),
   IN stg_schema NVARCHAR(128), IN dst_schema NVARCHAR(128), IN stg_table NVARCHAR(128), IN dst_table NVARCHAR(128),
   IN stg_database_param_name NVARCHAR(150), IN dst_database_param_name NVARCHAR(150), IN package_name NVARCHAR(336),
   IN added_dim_column_names_tag NVARCHAR(128))
 BEGIN
   DECLARE v_current, v_effective, v_expiration, v_insert, v_update NVARCHAR(128);
+  DECLARE v_dst, v_stg LONGTEXT;
   REPLACE INTO elt.dim_table_merge_config VALUES (package_name, stg_server, stg_database, stg_schema, dst_schema, stg_table, dst_table,
     stg_database_param_name, dst_database_param_name, added_dim_column_names_tag);
   SELECT COALESCE(n.row_is_current, 'row_is_current'), COALESCE(n.row_effective_date, 'row_effective_date'),
@@ -728,25 +734,26 @@ BEGIN
          COALESCE(n.row_update_date, 'row_update_date')
   INTO v_current, v_effective, v_expiration, v_insert, v_update
   FROM (SELECT 1) one LEFT JOIN elt.added_dim_column_names n ON n.added_dim_column_names_tag = added_dim_column_names_tag;
+  SET v_dst = elt.object_name(dst_database_param_name, dst_schema, dst_table);
+  SET v_stg = elt.object_name(COALESCE(NULLIF(stg_database_param_name, ''), stg_database), stg_schema, stg_table);
   SELECT CONCAT(
-    'UPDATE d SET d.[', v_current, '] = 0, d.[', v_expiration, '] = GETDATE(), d.[', v_update, '] = GETDATE()', CHAR(13), CHAR(10),
-    'FROM ', COALESCE(dst_database_param_name, ''), '.[', dst_schema, '].[', dst_table, '] d', CHAR(13), CHAR(10),
-    'INNER JOIN ', COALESCE(stg_database_param_name, stg_database), '.[', stg_schema, '].[', stg_table, '] s ON s.[business_key] = d.[business_key]', CHAR(13), CHAR(10),
-    'WHERE d.[', v_current, '] = 1;', CHAR(13), CHAR(10),
-    'INSERT INTO ', COALESCE(dst_database_param_name, ''), '.[', dst_schema, '].[', dst_table, ']', CHAR(13), CHAR(10),
-    'SELECT s.*, 1 AS [', v_current, '], GETDATE() AS [', v_effective, '], NULL AS [', v_expiration, '], GETDATE() AS [', v_insert, '], NULL AS [', v_update, ']', CHAR(13), CHAR(10),
-    'FROM ', COALESCE(stg_database_param_name, stg_database), '.[', stg_schema, '].[', stg_table, '] s;') AS merge_query;
+    'UPDATE ', v_dst, ' SET [', v_current, '] = 0, [', v_expiration, '] = GETDATE(), [', v_update, '] = GETDATE() WHERE [', v_current, '] = 1;', '\r\n',
+    'INSERT INTO ', v_dst, '\r\n',
+    'SELECT s.*, 1, GETDATE(), NULL, GETDATE(), NULL FROM ', v_stg, ' s;') AS merge_query;
 END //
 
+-- Fact load: the staged rows are appended.
 CREATE OR REPLACE PROCEDURE elt.`Save Fact Table Merge Config`(IN stg_server NVARCHAR(256), IN stg_database NVARCHAR(256),
   IN dst_database NVARCHAR(256), IN stg_schema NVARCHAR(128), IN dst_schema NVARCHAR(128), IN stg_table NVARCHAR(128),
   IN dst_table NVARCHAR(128), IN package_name NVARCHAR(336))
 BEGIN
   REPLACE INTO elt.fact_table_merge_config VALUES (package_name, stg_server, stg_database, dst_database, stg_schema, dst_schema, stg_table, dst_table);
-  SELECT CONCAT('INSERT INTO [', dst_database, '].[', dst_schema, '].[', dst_table, ']', CHAR(13), CHAR(10),
-    'SELECT * FROM [', stg_database, '].[', stg_schema, '].[', stg_table, '];') AS merge_query;
+  SELECT CONCAT('INSERT INTO ', elt.object_name(dst_database, dst_schema, dst_table), '\r\n',
+    'SELECT * FROM ', elt.object_name(stg_database, stg_schema, stg_table), ';') AS merge_query;
 END //
 
+-- Partition maintenance: a new boundary days_ahead days from today, after an optional truncate of
+-- the switch-in table.
 CREATE OR REPLACE PROCEDURE elt.`Save Fact Table Partition Config`(IN partition_scheme NVARCHAR(128), IN partition_function NVARCHAR(128),
   IN days_ahead INT, IN day_partitions INT, IN month_partitions INT, IN quarter_partitions INT, IN year_partitions INT,
   IN switch_in_schema_name NVARCHAR(128), IN switch_in_table_name NVARCHAR(128), IN truncate_switch_in_table BOOLEAN, IN package_name NVARCHAR(336))
@@ -754,23 +761,26 @@ BEGIN
   REPLACE INTO elt.fact_table_partition_config VALUES (package_name, partition_scheme, partition_function, days_ahead, day_partitions,
     month_partitions, quarter_partitions, year_partitions, switch_in_schema_name, switch_in_table_name, truncate_switch_in_table);
   SELECT CONCAT(
-    IF(truncate_switch_in_table, CONCAT('TRUNCATE TABLE [', switch_in_schema_name, '].[', switch_in_table_name, '];', CHAR(13), CHAR(10)), ''),
-    'ALTER PARTITION SCHEME [', partition_scheme, '] NEXT USED [PRIMARY];', CHAR(13), CHAR(10),
-    'ALTER PARTITION FUNCTION [', partition_function, ']() SPLIT RANGE (DATEADD(day, ', days_ahead, ', CAST(GETDATE() AS date)));', CHAR(13), CHAR(10),
-    '-- keep ', day_partitions, ' day, ', month_partitions, ' month, ', quarter_partitions, ' quarter and ', year_partitions, ' year partitions') AS merge_query;
+    IF(truncate_switch_in_table, CONCAT('TRUNCATE TABLE ', elt.object_name('', switch_in_schema_name, switch_in_table_name), ';', '\r\n'), ''),
+    'ALTER PARTITION SCHEME [', COALESCE(partition_scheme, ''), '] NEXT USED [PRIMARY];', '\r\n',
+    'ALTER PARTITION FUNCTION [', COALESCE(partition_function, ''), ']() SPLIT RANGE (DATEADD(day, ', COALESCE(days_ahead, 0), ', CAST(GETDATE() AS date)));', '\r\n',
+    '-- keep ', COALESCE(day_partitions, 0), ' day, ', COALESCE(month_partitions, 0), ' month, ', COALESCE(quarter_partitions, 0), ' quarter and ',
+    COALESCE(year_partitions, 0), ' year partitions') AS merge_query;
 END //
 
+-- Partition switch: the destination's partition goes out, the source's rows come in.
 CREATE OR REPLACE PROCEDURE elt.`Save Fact Table Switch Config`(IN src_schema_name NVARCHAR(128), IN src_table_name NVARCHAR(128),
   IN dst_schema_name NVARCHAR(128), IN dst_table_name NVARCHAR(128), IN out_schema_name NVARCHAR(128), IN out_table_name NVARCHAR(128),
   IN package_name NVARCHAR(336), IN switch_option INT, IN project_parameter NVARCHAR(150))
 BEGIN
+  DECLARE v_partition LONGTEXT DEFAULT COALESCE(NULLIF(project_parameter, ''), switch_option, 1);
   REPLACE INTO elt.fact_table_switch_config VALUES (package_name, src_schema_name, src_table_name, dst_schema_name, dst_table_name,
     out_schema_name, out_table_name, switch_option, project_parameter);
   SELECT CONCAT(
-    'ALTER TABLE [', dst_schema_name, '].[', dst_table_name, '] SWITCH PARTITION ', COALESCE(project_parameter, switch_option),
-    ' TO [', out_schema_name, '].[', out_table_name, '];', CHAR(13), CHAR(10),
-    'ALTER TABLE [', src_schema_name, '].[', src_table_name, '] SWITCH TO [', dst_schema_name, '].[', dst_table_name, '] PARTITION ',
-    COALESCE(project_parameter, switch_option), ';') AS merge_query;
+    'ALTER TABLE ', elt.object_name('', dst_schema_name, dst_table_name), ' SWITCH PARTITION ', v_partition,
+    ' TO ', elt.object_name('', out_schema_name, out_table_name), ';', '\r\n',
+    'ALTER TABLE ', elt.object_name('', src_schema_name, src_table_name), ' SWITCH TO ', elt.object_name('', dst_schema_name, dst_table_name),
+    ' PARTITION ', v_partition, ';') AS merge_query;
 END //
 
 -- ================================================================ dependencies (table-valued functions)
