@@ -1049,7 +1049,7 @@ namespace ELTSnapDeveloper
             // 
             // connectionModelBindingSource
             // 
-            this.connectionModelBindingSource.DataSource = typeof(DatabaseWrapper.Model.ConnectionModel);
+            this.connectionModelBindingSource.DataSource = typeof(ConnectionModel);
             // 
             // frmMainBindingSource
             // 

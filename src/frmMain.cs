@@ -1347,7 +1347,7 @@ namespace ELTSnapDeveloper
 
                 // Any failure while loading is logged through the error log and shown to the user,
                 // so the form stays open with whatever was bound.
-                DatabaseWrapper.Controller.ErrorLogController errorLog = new DatabaseWrapper.Controller.ErrorLogController("");
+                ErrorLogController errorLog = new ErrorLogController("");
                 errorLog.InsertErrorLog(ex);
 
                 MessageBox.Show(ex.Message + " Please contact us at info@vendor.example for assistance.", "Error message", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1748,6 +1748,38 @@ namespace ELTSnapDeveloper
             else if (selectedPackage.StartsWith("Execute Process") || type.Contains("Execute Process"))
             {
                 using (var frm = new frmPackageExecuteProcess(new PackageModel()
+                {
+                    ProjectID = projectId,
+                    PackageName = selectedPackage,
+                    ProjectName = cbProjects.Text,
+                    EnvironmentName = cbEnvironments.Text,
+                    ServerName = _serverName,
+                    DatabaseName = _databaseName
+                }))
+                {
+                    frm.ShowDialog();
+                    GetProjectData();
+                }
+            }
+            else if (selectedPackage.StartsWith("Foreach Data Flow") || type.Contains("Foreach Data Flow"))
+            {
+                using (var frm = new frmPackageForeachDataFlow(new PackageModel()
+                {
+                    ProjectID = projectId,
+                    PackageName = selectedPackage,
+                    ProjectName = cbProjects.Text,
+                    EnvironmentName = cbEnvironments.Text,
+                    ServerName = _serverName,
+                    DatabaseName = _databaseName
+                }))
+                {
+                    frm.ShowDialog();
+                    GetProjectData();
+                }
+            }
+            else if (selectedPackage.StartsWith("Foreach Execute SQL") || type.Contains("Foreach Execute SQL"))
+            {
+                using (var frm = new frmPackageForeachExecuteSQL(new PackageModel()
                 {
                     ProjectID = projectId,
                     PackageName = selectedPackage,
