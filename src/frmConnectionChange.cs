@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DatabaseWrapper;
 
@@ -72,6 +73,10 @@ namespace ELTSnapDeveloper
             config.ConnectionStrings.ConnectionStrings["ELTSnapConnection"].ConnectionString = connectionString;
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("connectionStrings");
+            // Mono's RefreshSection leaves the copy it read first; dropping that copy makes it read
+            // the file again. (.NET Framework has no such member, and nothing happens there.)
+            var system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
 
             if (_mainForm == null)
             {

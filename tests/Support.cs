@@ -105,6 +105,13 @@ namespace ELTSnapDeveloper.Tests
             return text;
         }
 
+        /// <summary>Makes the configuration be read again from its file after a test changed it.</summary>
+        public static void ReloadConfiguration()
+        {
+            var system = typeof(System.Configuration.ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
+        }
+
         /// <summary>Closes every window with this title that opens while action runs; returns how many.</summary>
         public static int CloseWindows(string title, Action action)
         {
