@@ -1,41 +1,27 @@
-using System;
-using System.Windows.Forms;
-
 namespace ELTSnapDeveloper
 {
     /// <summary>
     /// Clones a parameter, with its environment values, under a new name in the project.
     /// </summary>
-    public partial class frmCloneParameter : Form
+    public class frmCloneParameter : frmCloneName
     {
         string _parameterName;
         int _projectId;
-        Controller.ValidationController _validation;
 
         public frmCloneParameter(string parameterName, int projectId)
         {
-            InitializeComponent();
             _parameterName = parameterName;
             _projectId = projectId;
-            _validation = new Controller.ValidationController(1, toolStripStatusLabel);
-            txtParameterName.Text = parameterName;
+            SetTitle("Clone Parameter", "New Parameter Name");
+            txtName.Text = parameterName;
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            new ParameterController().CloneParameter(_parameterName, txtParameterName.Text, _projectId);
-            DialogResult = DialogResult.OK;
-            Close();
-        }
+        protected override bool IsNameFree() => _validation.UniqueParameterName(txtName, 0);
 
-        private void btnCancel_Click(object sender, EventArgs e)
+        protected override bool Clone(string name)
         {
-            Close();
-        }
-
-        private void txtParameterName_KeyUp(object sender, KeyEventArgs e)
-        {
-            btnSave.Enabled = _validation.KeyUp(txtParameterName, 0) && _validation.UniqueParameterName(txtParameterName, 0);
+            new ParameterController().CloneParameter(_parameterName, name, _projectId);
+            return true;
         }
     }
 }

@@ -1,38 +1,24 @@
-using System;
-using System.Windows.Forms;
-
 namespace ELTSnapDeveloper
 {
     /// <summary>
     /// Clones a project, with its links, under a new name.
     /// </summary>
-    public partial class frmCloneProject : Form
+    public class frmCloneProject : frmCloneName
     {
         string _projectId;
-        Controller.ValidationController _validation;
 
         public frmCloneProject(string projectId)
         {
-            InitializeComponent();
             _projectId = projectId;
-            _validation = new Controller.ValidationController(1, toolStripStatusLabel);
+            SetTitle("Clone Project", "New Project Name");
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            new ProjectController().CloneProject(int.Parse(_projectId), txtProjectName.Text);
-            DialogResult = DialogResult.OK;
-            Close();
-        }
+        protected override bool IsNameFree() => _validation.UniqueProjectName(txtName, 0);
 
-        private void btnCancel_Click(object sender, EventArgs e)
+        protected override bool Clone(string name)
         {
-            Close();
-        }
-
-        private void txtProjectName_KeyUp(object sender, KeyEventArgs e)
-        {
-            btnSave.Enabled = _validation.KeyUp(txtProjectName, 0) && _validation.UniqueProjectName(txtProjectName, 0);
+            new ProjectController().CloneProject(int.Parse(_projectId), name);
+            return true;
         }
     }
 }

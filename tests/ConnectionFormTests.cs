@@ -45,7 +45,7 @@ namespace ELTSnapDeveloper.Tests
                 Support.Select(grid, "dgData", 0, name);
                 Support.WhenShown<frmCloneConnection>(clone =>
                 {
-                    Support.Type(clone, "txtConnectionName", name + "c");
+                    Support.Type(clone, "txtName", name + "c");
                     Support.Click(clone, "btnSave");
                 }, () => Support.Click(grid, "btnClone"));
                 Assert.Equal(new object[] { name, name + "c" }, Support.Column(grid, "dgData", 0).OrderBy(n => n).ToArray());
@@ -120,7 +120,7 @@ namespace ELTSnapDeveloper.Tests
                 Support.Select(grid, "dgData", 0, name);
                 Support.WhenShown<frmCloneConnection>(clone =>
                 {
-                    Support.Type(clone, "txtConnectionName", name + "c");
+                    Support.Type(clone, "txtName", name + "c");
                     Support.Click(clone, "btnSave");
                 }, () => Support.Click(grid, "btnClone"));
                 var clone = connections.GetSelectedSmtpConnection(name + "c").Tables[0].Rows[0];

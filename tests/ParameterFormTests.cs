@@ -49,7 +49,7 @@ namespace ELTSnapDeveloper.Tests
                 Support.Select(grid, "dgData", 0, name);
                 Support.WhenShown<frmCloneParameter>(clone =>
                 {
-                    Support.Type(clone, "txtParameterName", name + "c");
+                    Support.Type(clone, "txtName", name + "c");
                     Support.Click(clone, "btnSave");
                 }, () => Support.Click(grid, "btnClone"));
                 Assert.Equal(new object[] { name, name + "c" }, Support.Column(grid, "dgData", 0).OrderBy(n => n).ToArray());

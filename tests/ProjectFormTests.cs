@@ -37,7 +37,7 @@ namespace ELTSnapDeveloper.Tests
                 Support.Select(grid, "dgProjects", 1, name);
                 Support.WhenShown<frmCloneProject>(clone =>
                 {
-                    Support.Type(clone, "txtProjectName", name + "c");
+                    Support.Type(clone, "txtName", name + "c");
                     Support.Click(clone, "btnSave");
                 }, () => Support.Click(grid, "btnClone"));
                 int cloneId = (int)new ProjectController().GetAllProjects().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["project_name"] == name + "c")["project_id"];

@@ -3,16 +3,16 @@ using System.Windows.Forms;
 
 namespace ELTSnapDeveloper
 {
-    partial class frmCloneParameter
+    partial class frmCloneName
     {
         private System.ComponentModel.IContainer components = null;
-        private Label lblTitle;
-        private Label label1;
-        private TextBox txtParameterName;
+        protected Label lblTitle;
+        protected Label label1;
+        protected TextBox txtName;
         private Button btnSave;
         private Button btnCancel;
         private StatusStrip statusStrip1;
-        private ToolStripStatusLabel toolStripStatusLabel;
+        protected ToolStripStatusLabel toolStripStatusLabel;
 
         protected override void Dispose(bool disposing)
         {
@@ -27,7 +27,7 @@ namespace ELTSnapDeveloper
         {
             this.lblTitle = new Label();
             this.label1 = new Label();
-            this.txtParameterName = new TextBox();
+            this.txtName = new TextBox();
             this.btnSave = new Button();
             this.btnCancel = new Button();
             this.statusStrip1 = new StatusStrip();
@@ -41,23 +41,23 @@ namespace ELTSnapDeveloper
             this.lblTitle.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.lblTitle.Location = new Point(8, 9);
             this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Text = "Clone Parameter";
+            this.lblTitle.Text = "Clone";
             // 
             // label1
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new Point(8, 40);
             this.label1.Name = "label1";
-            this.label1.Text = "New Parameter Name";
+            this.label1.Text = "New Name";
             // 
-            // txtParameterName
+            // txtName
             // 
-            this.txtParameterName.Location = new Point(143, 37);
-            this.txtParameterName.MaxLength = 127;
-            this.txtParameterName.Name = "txtParameterName";
-            this.txtParameterName.Size = new Size(427, 20);
-            this.txtParameterName.TabIndex = 0;
-            this.txtParameterName.KeyUp += new KeyEventHandler(this.txtParameterName_KeyUp);
+            this.txtName.Location = new Point(143, 37);
+            this.txtName.MaxLength = 127;
+            this.txtName.Name = "txtName";
+            this.txtName.Size = new Size(427, 20);
+            this.txtName.TabIndex = 0;
+            this.txtName.KeyUp += new KeyEventHandler(this.txtName_KeyUp);
             // 
             // btnSave
             // 
@@ -98,7 +98,7 @@ namespace ELTSnapDeveloper
             this.toolStripStatusLabel.ForeColor = Color.Red;
             this.toolStripStatusLabel.Name = "toolStripStatusLabel";
             // 
-            // frmCloneParameter
+            // frmCloneName
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
@@ -106,16 +106,16 @@ namespace ELTSnapDeveloper
             this.ClientSize = new Size(584, 126);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtParameterName);
+            this.Controls.Add(this.txtName);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.statusStrip1);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "frmCloneParameter";
+            this.Name = "frmCloneName";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Clone Parameter";
+            this.Text = "Clone";
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
