@@ -40,8 +40,7 @@ namespace ELTSnapDeveloper
                 {
                     string taskName = name;
                     Task task = null;
-                    // GetFolder is called before the null check further down, so if the folder is
-                    // missing this lookup already fails and the outer catch handles it.
+                    // A missing folder holds no tasks yet; it is created further down.
                     foreach (Task t in ts.GetFolder(frolderName)?.AllTasks ?? new Task[0])
                     {
                         // Names compare case-sensitively; if several tasks match, the last one
