@@ -181,5 +181,54 @@ namespace ELTSnapDeveloper.Tests
                 }
             }
         }
+
+        [Fact]
+        public void EveryMenuItemAndButtonOpensItsWindow()
+        {
+            string name = Support.Unique("Project");
+            int project = new ProjectController().SaveProject(new ProjectModel { ProjectName = name, TemplateGroup = "Framework Logging" });
+            new PackageController().SaveExecuteSQLPackage(new ExecuteSQLPackageModel { PackageName = "Execute SQL - " + name, OldPackageName = "Execute SQL - " + name, ProjectId = project });
+            using (var main = new frmMain())
+            {
+                main.Show();
+                ChooseProject(main, project);
+                var opens = new (string item, Type window)[]
+                {
+                    ("menuItemShowPreview", typeof(frmDgProject)), ("meniItemAddNewProject", typeof(frmAddEditProject)),
+                    ("projectDependenciesToolStripMenuItem", typeof(frmDgProjectRules)), ("previewToolStripMenuItem1", typeof(frmDgOleDbConnection)),
+                    ("meniItemAddOledbConnection", typeof(frmAddEditOleDbConnection)), ("previewToolStripMenuItem2", typeof(frmDgSmtpConnection)),
+                    ("menuItemAddSmtp", typeof(frmAddEditSmtpConnection)), ("menuItemParameter", typeof(frmDgParameter)),
+                    ("menuItemAddParameter", typeof(frmAddEditParameter)), ("packageConfigDataFlowToolStripMenuItem", typeof(frmPackageDataFlow)),
+                    ("executeSQLPackageToolStripMenuItem", typeof(frmPackageExecuteSQL)), ("executeProcessPackageToolStripMenuItem", typeof(frmPackageExecuteProcess)),
+                    ("previewToolStripMenuItem6", typeof(frmDgEnvironments)), ("menuItemAddEnvironment", typeof(frmAddEnvironment)),
+                    ("previewToolStripMenuItem7", typeof(frmDgEnvironmentParameter)), ("menuItemAddEnvironmentParameter", typeof(frmAddEditEnvironmentParameter)),
+                    ("uploadToolStripMenuItem", typeof(SnapMart.frmSnapMart)), ("aboutToolStripMenuItem", typeof(frmAbout)),
+                };
+                foreach (var (item, window) in opens)
+                    Support.WhenShown(f => f.GetType() == window, f => { }, () => Member<ToolStripMenuItem>(main, item).PerformClick());
+
+                Support.WhenShown<frmCommand>(f => Assert.StartsWith("Runtime -server \"localhost\" -database \"elt\" -project \"" + name + "\"", Support.Find<TextBox>(f, "txtCommand").Text.Replace("runtime/", "")), () => Support.Click(main, "btnRuntimeCommand"));
+                Support.WhenShown<frmScheduleMain>(f => Assert.Equal(name, Support.Find<TextBox>(f, "txtJobName").Text), () => Support.Click(main, "btnRunSnap"));
+                Support.WhenShown<frmSequenceNumber>(f => { }, () => Support.Click(main, "btnSequenceNumber"));
+                Support.WhenShown<frmConnectionChange>(f => { }, () => Support.Click(main, "btnChangeConn"));
+
+                // The In Project package's own menu: edit, run and its dependencies.
+                var inProject = Support.Find<ListBox>(main, "lbProjectData");
+                inProject.SelectedIndex = 0;
+                Support.WhenShown<frmPackageExecuteSQL>(f => Assert.Equal("Execute SQL - " + name, Support.Find<TextBox>(f, "txtPackageName").Text), () => Member<ToolStripMenuItem>(main, "editToolStripMenuItem").PerformClick());
+                inProject.SelectedIndex = 0;
+                Support.WhenShown<frmRunConfirmationForm>(f => { }, () => Member<ToolStripMenuItem>(main, "runToolStripMenuItem").PerformClick());
+                inProject.SelectedIndex = 0;
+                Support.WhenShown<frmWarningConnection>(f => Assert.Single(Support.Column(f, "dgProjects", 0)), () => Member<ToolStripMenuItem>(main, "showDependenciesToolStripMenuItem1").PerformClick());
+                Support.WhenShown<frmPackages>(f => { }, () => Member<ToolStripMenuItem>(main, "addToolStripMenuItem").PerformClick());
+
+                foreach (var (view, window) in new[] { ("oleDbConnections", typeof(frmDgOleDbConnection)), ("SMTPConnections", typeof(frmDgSmtpConnection)), ("parameters", typeof(frmDgParameter)), ("environments", typeof(frmDgEnvironments)) })
+                {
+                    Member<ToolStripMenuItem>(main, view).PerformClick();
+                    Support.WhenShown(f => f.GetType() == window, f => { }, () => Support.Click(main, "btnConfigure"));
+                }
+                Support.WhenShown<frmDgEnvironmentParameter>(f => { }, () => Support.Click(main, "btnEnvironemntParams"));
+            }
+        }
     }
 }
