@@ -90,6 +90,13 @@ namespace ELTSnapDeveloper
 
         private void btnEvalueateForeachExp_Click(object sender, EventArgs e)
         {
+            // Evaluation saves the package first, so it goes on only when every validated control
+            // is valid.
+            if (this._validation.ValidControl.Contains(false))
+            {
+                this.toolStripStatusLabel.Text = "Please insert all required values first because the package will be automatically saved!";
+                return;
+            }
             try
             {
                 PackageController controller = new PackageController();
@@ -117,6 +124,13 @@ namespace ELTSnapDeveloper
 
         private void btnEvaluateExp_Click(object sender, EventArgs e)
         {
+            // Evaluation saves the package first, so it goes on only when every validated control
+            // is valid.
+            if (this._validation.ValidControl.Contains(false))
+            {
+                this.toolStripStatusLabel.Text = "Please insert all required values first because the package will be automatically saved!";
+                return;
+            }
             try
             {
                 PackageController controller = new PackageController();

@@ -138,7 +138,8 @@ namespace ELTSnapDeveloper.Tests
         public void ExecuteProcessVariableFirstOneIsShownWithTheNameList()
         {
             var controller = new PackageController();
-            string package = "Execute Process - " + Support.Unique("");
+            string q = Support.Unique(""), package = "Execute Process - " + q;
+            controller.SaveExecuteProcessPackage(new PackageModel { PackageName = package, OldPackageName = package, PackageQualifier = q, ProjectID = NewProject() });
             controller.SaveExecuteProcessVariable(new PackageModel { PackageName = package, VariableName = "a", VariableValue = "1" });
             controller.SaveExecuteProcessVariable(new PackageModel { PackageName = package, VariableName = "b", VariableValue = "2", IsExpression = true });
 

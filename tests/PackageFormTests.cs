@@ -190,6 +190,10 @@ namespace ELTSnapDeveloper.Tests
                 another.Show();
                 Support.Type(another, "txtPackageQualifier", q);
                 Assert.Contains("The package name is already taken.", another.Controls.Find("statusStrip1", true).Cast<StatusStrip>().Select(s => s.Items[0].Text));
+                // Evaluate saves first, so with the taken name it saves nothing.
+                Support.Type(another, "txtForeachQuery", "SELECT other FROM t");
+                Assert.Equal(0, Support.CloseWindows("Information", () => Support.CloseWindows("Evaluate Expression", () => Support.Click(another, "btnEvaluateForeachExp"))));
+                Assert.Equal(("SELECT name FROM t", _connection), (_packages.GetSelecteForeachExecuteSQLPackage(name).ForeachQuery, _packages.GetSelecteForeachExecuteSQLPackage(name).ForeachConnection));
             }
         }
 
@@ -223,6 +227,9 @@ namespace ELTSnapDeveloper.Tests
                 Support.Type(editor, "txtExecutable", "tool2");
                 Support.Click(editor, "btnSave");
                 Assert.Equal("tool2", _packages.GetSelectedExecuteProcessPackage(name).ExecutableExpression);
+                CloneAndDelete(editor, q + "c", "Execute Process - " + q + "c", open);
+                // The deleted clone's variables went with it, so the same name clones again.
+                Assert.Empty(_packages.GetSelectedExecuteProcessVariable("Execute Process - " + q + "c", null).ExecuteProcessVariables);
                 CloneAndDelete(editor, q + "c", "Execute Process - " + q + "c", open);
             }
             // The clone had the variables; its delete leaves the original's alone.

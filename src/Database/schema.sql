@@ -174,7 +174,9 @@ CREATE TABLE IF NOT EXISTS elt.package_config_execute_process_variable (
   variable_value LONGTEXT NULL,
   variable_reference NVARCHAR(150) AS (CONCAT('@[User::', name, ']')) VIRTUAL,
   evaluate_as_expression BOOLEAN NOT NULL DEFAULT 0,
-  PRIMARY KEY (package_name, name)
+  PRIMARY KEY (package_name, name),
+  -- A package's variables go with it when it is deleted or renamed.
+  FOREIGN KEY (package_name) REFERENCES elt.package_config_execute_process (package_name) ON DELETE CASCADE ON UPDATE CASCADE
 );
 
 CREATE OR REPLACE VIEW elt.vw_packages AS
