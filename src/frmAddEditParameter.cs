@@ -599,12 +599,26 @@ namespace ELTSnapDeveloper
             foreach (var item in _clientSecrets)
                 cbParameterValue.Items.Add(item);
 
-            // Connection is established, there is access and values exists in user key vault and secret lists,
-            // but model value for parameter may not exist anymore so, empty strings by default.
+            // Both fields are prefilled, so they count as touched and valid: choosing the same
+            // vault or secret again validates them and turns Save on.
+            _validation.FirstKey[2] = _validation.FirstKey[3] = true;
             _validation.ValidControl[2] = _validation.ValidControl[3] = true;
 
-            // If the stored secret is no longer listed, the text still shows it. Because the combo
-            // box ignores typed keys, the user can only replace it by choosing from the list.
+            // A stored vault or secret that is no longer listed is still shown, in gray, and stays
+            // invalid until one is chosen from the list (the combo boxes ignore typed keys).
+            if (!cbKeyVaultName.Items.Contains(_model.KeyVaultName))
+            {
+                _invalidKeyVault = _model.KeyVaultName;
+                cbKeyVaultName.ForeColor = Color.Gray;
+                _validation.ValidControl[3] = false;
+            }
+            cbKeyVaultName.Text = _model.KeyVaultName;
+            if (!cbParameterValue.Items.Contains(_model.ParameterValue))
+            {
+                _invalidSecret = _model.ParameterValue;
+                cbParameterValue.ForeColor = Color.Gray;
+                _validation.ValidControl[2] = false;
+            }
             cbParameterValue.Text = _model.ParameterValue;
 
             // Validation is turned back on last so that none of the assignments above trigger

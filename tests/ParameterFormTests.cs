@@ -160,6 +160,24 @@ namespace ELTSnapDeveloper.Tests
             }
             var row = new ParameterController().GetSelectedParameter(name).Tables[0].Rows[0];
             Assert.Equal((secret, vault), (row[1], row[4]));
+
+            // Edited again, it reopens with its vault and secret, and saves with the same secret chosen.
+            using (var grid = new frmDgParameter(0, true))
+            {
+                grid.Show();
+                Support.Select(grid, "dgData", 0, name);
+                Support.WhenShown<frmAddEditParameter>(edit =>
+                {
+                    var secrets = Support.Find<ComboBox>(edit, "cbParameterValue");
+                    WaitFor(() => secrets.Items.Count > 0);
+                    Assert.Equal((vault, secret), (Support.Find<ComboBox>(edit, "cbKeyVaultName").Text, secrets.Text));
+                    Support.Raise(secrets, "OnDropDownClosed", EventArgs.Empty);
+                    Support.WhenShown<frmWarningConnection>(w => Support.Click(w, "btnOk"), () => Support.Click(edit, "btnSave"));
+                    Assert.Equal(DialogResult.OK, edit.DialogResult);
+                }, () => Support.Click(grid, "btnEdit"));
+            }
+            row = new ParameterController().GetSelectedParameter(name).Tables[0].Rows[0];
+            Assert.Equal((secret, vault), (row[1], row[4]));
         }
     }
 }

@@ -52,7 +52,7 @@ namespace ELTSnapDeveloper.Tests
         public static object[] Column(Form form, string grid, int cell) =>
             Find<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[cell].Value).ToArray();
 
-        static void Raise(Control control, string method, EventArgs e) =>
+        public static void Raise(Control control, string method, EventArgs e) =>
             typeof(Control).Assembly.GetType(control.GetType().FullName).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 
         /// <summary>
