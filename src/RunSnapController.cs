@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 
 using Microsoft.Win32.TaskScheduler;
@@ -25,14 +26,11 @@ namespace ELTSnapDeveloper
         {
             try
             {
-                // The setting holds the full path of the runtime executable; the last backslash
-                // segment is the file name and the rest is the working directory.
-                string[] arrPath = ConfigurationManager.AppSettings["RuntimeWorkingDirectory"].ToString().Split('\\');
-                string executableName = arrPath[arrPath.Length - 1].Trim();
-                // Removing "\" plus the file name leaves the folder, e.g. "C:\Run\snap.exe" gives
-                // "C:\Run". Every other occurrence of the same text in the path is removed as
-                // well.
-                string directoryName = ConfigurationManager.AppSettings["RuntimeWorkingDirectory"].ToString().Replace("\\" + executableName,"");
+                // The setting holds the path of the runtime executable: the task runs its file name
+                // in its full folder, e.g. "C:\Run\snap.exe" gives "snap.exe" in "C:\Run".
+                string runtimePath = Path.GetFullPath(ConfigurationManager.AppSettings["RuntimeWorkingDirectory"].ToString());
+                string executableName = Path.GetFileName(runtimePath);
+                string directoryName = Path.GetDirectoryName(runtimePath);
 
                 string frolderName = ConfigurationManager.AppSettings["TaskSchedulerFolderName"];
 
@@ -140,11 +138,10 @@ namespace ELTSnapDeveloper
         {
             try
             {
-                string[] arrPath = ConfigurationManager.AppSettings["RuntimeWorkingDirectory"].ToString().Split('\\');
-                string executableName = arrPath[arrPath.Length - 1].Trim();
-                string directoryName = ConfigurationManager.AppSettings["RuntimeWorkingDirectory"].ToString().Replace("\\" + executableName, "");
+                string runtimePath = Path.GetFullPath(ConfigurationManager.AppSettings["RuntimeWorkingDirectory"].ToString());
+                string directoryName = Path.GetDirectoryName(runtimePath);
                 // Text before the first dot of the file name, e.g. "snap.exe" gives "snap".
-                string runtimeExecutable = arrPath[arrPath.Length - 1].Split('.')[0].Trim();
+                string runtimeExecutable = Path.GetFileName(runtimePath).Split('.')[0].Trim();
                 SQLDatabaseWrapper sqlDatabase = new SQLDatabaseWrapper(connectionString);
                 Dictionary<string, object> prms = new Dictionary<string, object>();
                 prms.Add("@runtime_executable", runtimeExecutable);

@@ -49,6 +49,7 @@ namespace ELTSnapDeveloper
             this.packageConfigDataFlowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.executeSQLPackageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.executeProcessPackageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addForeachExecuteSQLPackageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.environmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemEnvironment = new System.Windows.Forms.ToolStripMenuItem();
             this.previewToolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
@@ -60,6 +61,7 @@ namespace ELTSnapDeveloper
             this.uploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.technicalSupportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.registerProductToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panel1 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -271,7 +273,8 @@ namespace ELTSnapDeveloper
             this.packageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.packageConfigDataFlowToolStripMenuItem,
             this.executeSQLPackageToolStripMenuItem,
-            this.executeProcessPackageToolStripMenuItem});
+            this.executeProcessPackageToolStripMenuItem,
+            this.addForeachExecuteSQLPackageToolStripMenuItem});
             this.packageToolStripMenuItem.Name = "packageToolStripMenuItem";
             this.packageToolStripMenuItem.Size = new System.Drawing.Size(63, 20);
             this.packageToolStripMenuItem.Text = "Package";
@@ -296,6 +299,13 @@ namespace ELTSnapDeveloper
             this.executeProcessPackageToolStripMenuItem.Size = new System.Drawing.Size(230, 22);
             this.executeProcessPackageToolStripMenuItem.Text = "Add Execute Process Package";
             this.executeProcessPackageToolStripMenuItem.Click += new System.EventHandler(this.executeProcessPackageToolStripMenuItem_Click);
+            // 
+            // addForeachExecuteSQLPackageToolStripMenuItem
+            // 
+            this.addForeachExecuteSQLPackageToolStripMenuItem.Name = "addForeachExecuteSQLPackageToolStripMenuItem";
+            this.addForeachExecuteSQLPackageToolStripMenuItem.Size = new System.Drawing.Size(230, 22);
+            this.addForeachExecuteSQLPackageToolStripMenuItem.Text = "Add Foreach Execute SQL Package";
+            this.addForeachExecuteSQLPackageToolStripMenuItem.Click += new System.EventHandler(this.addForeachExecuteSQLPackageToolStripMenuItem_Click);
             // 
             // environmentToolStripMenuItem
             // 
@@ -371,6 +381,7 @@ namespace ELTSnapDeveloper
             // 
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.technicalSupportToolStripMenuItem,
+            this.registerProductToolStripMenuItem,
             this.aboutToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
@@ -383,6 +394,13 @@ namespace ELTSnapDeveloper
             this.technicalSupportToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.technicalSupportToolStripMenuItem.Text = "Contact Us";
             this.technicalSupportToolStripMenuItem.Click += new System.EventHandler(this.technicalSupportToolStripMenuItem_Click);
+            // 
+            // registerProductToolStripMenuItem
+            // 
+            this.registerProductToolStripMenuItem.Name = "registerProductToolStripMenuItem";
+            this.registerProductToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.registerProductToolStripMenuItem.Text = "Register Product";
+            this.registerProductToolStripMenuItem.Click += new System.EventHandler(this.registerProductToolStripMenuItem_Click);
             // 
             // aboutToolStripMenuItem
             // 
@@ -1124,6 +1142,7 @@ namespace ELTSnapDeveloper
         private System.Windows.Forms.ToolStripMenuItem packageConfigDataFlowToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem executeSQLPackageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem executeProcessPackageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addForeachExecuteSQLPackageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem menuItemEnvironment;
         private System.Windows.Forms.ToolStripMenuItem menuItemAddEnvironment;
         private System.Windows.Forms.ToolStripMenuItem menuItemEnvironmentParameter;
@@ -1170,6 +1189,7 @@ namespace ELTSnapDeveloper
         private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem6;
         private System.Windows.Forms.Button btnRuntimeCommand;
+        private System.Windows.Forms.ToolStripMenuItem registerProductToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.GroupBox gbProgress;
         private System.Windows.Forms.RichTextBox txtProgress;

@@ -393,6 +393,7 @@ namespace ELTSnapDeveloper
                     var index = lbAvailableData.IndexFromPoint(e.Location);
                     if (index != System.Windows.Forms.ListBox.NoMatches)
                     {
+                        lbProjectData.ClearSelected();
                         lbAvailableData.SelectedIndex = index;
                         this.cmsConfigureAvailablePackage.Show(Cursor.Position.X, Cursor.Position.Y);
                     }
@@ -402,6 +403,7 @@ namespace ELTSnapDeveloper
                     var index = lbAvailableData.IndexFromPoint(e.Location);
                     if (index != System.Windows.Forms.ListBox.NoMatches)
                     {
+                        lbProjectData.ClearSelected();
                         lbAvailableData.SelectedIndex = index;
                         this.cmsShowDependencies.Show(Cursor.Position.X, Cursor.Position.Y);
                     }
@@ -1828,8 +1830,8 @@ namespace ELTSnapDeveloper
             switch (_subMenuClickedItem)
             {
                 case "OleDb Connection":
-                    // The "In Project" selection takes priority. Without one, the "Available"
-                    // list's selection is used, and that may also be empty.
+                    // A right click on "Available" clears the "In Project" selection, so the
+                    // list that holds a selection is the one that was right-clicked.
                     if (lbProjectData.SelectedIndex != System.Windows.Forms.ListBox.NoMatches)
                     {
                         using (var frm = new frmWarningConnection(String.Format("Show Dependencies for '{0}'", lbProjectData.GetItemText(lbProjectData.SelectedItem)),

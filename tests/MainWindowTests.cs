@@ -37,7 +37,9 @@ namespace ELTSnapDeveloper.Tests
         {
             string project = Support.Unique("Project");
             new ProjectController().SaveProject(new ProjectModel { ProjectName = project, TemplateGroup = "Framework Logging" });
-            Support.WhenShown<frmMain>(main =>
+            // A missing error log table is created again at the start.
+            new DatabaseWrapper.SQLDatabaseWrapper(ConfigurationManager.ConnectionStrings["ELTSnapConnection"].ToString()).ExecuteQuery("DROP TABLE [dbo].[application_error_log]");
+            Assert.Equal(0, Support.CloseWindows("Error message", () => Support.WhenShown<frmMain>(main =>
             {
                 var projects = Support.Find<ComboBox>(main, "cbProjects");
                 Assert.Contains(project, projects.Items.Cast<object>().Select(projects.GetItemText));
@@ -45,7 +47,8 @@ namespace ELTSnapDeveloper.Tests
                 // Closing the main window ends every message loop of the process (its FormClosed
                 // calls Application.Exit), which the other tests still need; disposing it does not.
                 main.Dispose();
-            }, StartProgram);
+            }, StartProgram)));
+            Assert.True(new ErrorLogController().CheckIfAppliactionLogTableExistis());
         }
 
         [Fact]
@@ -119,6 +122,30 @@ namespace ELTSnapDeveloper.Tests
                 Raise(Member<PictureBox>(main, "btnMoveRight"), "OnClick", EventArgs.Empty);
                 Assert.DoesNotContain("Par" + tag, Items(inProject));
                 Assert.Contains("Par" + tag, Items(available));
+            }
+        }
+
+        [Fact]
+        public void ShowDependenciesReportsTheRightClickedAvailableItemWhileAnInProjectItemIsSelected()
+        {
+            string tag = Support.Unique("");
+            int project = new ProjectController().SaveProject(new ProjectModel { ProjectName = "Project" + tag, TemplateGroup = "Framework Logging" });
+            var connections = new ConnectionController();
+            connections.SaveOledbConnection(new ConnectionModel { ConnectionName = "In" + tag, ServerName = "s", DatabaseName = "d", Provider = "p", CustomConnectString = "", ProjectId = project });
+            connections.SaveOledbConnection(new ConnectionModel { ConnectionName = "Out" + tag, ServerName = "s", DatabaseName = "d", Provider = "p", CustomConnectString = "" });
+            using (var main = new frmMain())
+            {
+                main.Show();
+                ChooseProject(main, project);
+                Member<ToolStripMenuItem>(main, "oleDbConnections").PerformClick();
+                var inProject = Support.Find<ListBox>(main, "lbProjectData");
+                var available = Support.Find<ListBox>(main, "lbAvailableData");
+                inProject.SelectedIndex = 0;
+                var item = available.GetItemRectangle(Array.IndexOf(Items(available), "Out" + tag));
+                Raise(available, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, item.X + 2, item.Y + 2, 0));
+                Support.WhenShown<frmWarningConnection>(f => Assert.Equal("Show Dependencies for 'Out" + tag + "'", Support.Find<Label>(f, "lblMessage").Text),
+                    () => Member<ToolStripMenuItem>(main, "showDependenciesToolStripMenuItem").PerformClick());
+                Member<ContextMenuStrip>(main, "cmsShowDependencies").Close();
             }
         }
 
@@ -200,6 +227,7 @@ namespace ELTSnapDeveloper.Tests
                     ("menuItemAddSmtp", typeof(frmAddEditSmtpConnection)), ("menuItemParameter", typeof(frmDgParameter)),
                     ("menuItemAddParameter", typeof(frmAddEditParameter)), ("packageConfigDataFlowToolStripMenuItem", typeof(frmPackageDataFlow)),
                     ("executeSQLPackageToolStripMenuItem", typeof(frmPackageExecuteSQL)), ("executeProcessPackageToolStripMenuItem", typeof(frmPackageExecuteProcess)),
+                    ("addForeachExecuteSQLPackageToolStripMenuItem", typeof(frmPackageForeachExecuteSQL)), ("registerProductToolStripMenuItem", typeof(frmRegister)),
                     ("previewToolStripMenuItem6", typeof(frmDgEnvironments)), ("menuItemAddEnvironment", typeof(frmAddEnvironment)),
                     ("previewToolStripMenuItem7", typeof(frmDgEnvironmentParameter)), ("menuItemAddEnvironmentParameter", typeof(frmAddEditEnvironmentParameter)),
                     ("uploadToolStripMenuItem", typeof(SnapMart.frmSnapMart)), ("aboutToolStripMenuItem", typeof(frmAbout)),

@@ -119,7 +119,7 @@ namespace ELTSnapDeveloper.Tests
             }
             var task = System.Xml.Linq.XElement.Load(Path.Combine(store, "ELT", job + ".xml"));
             var exec = task.Element("Actions").Elements("Exec").Single();
-            Assert.Equal("runtime/Runtime.exe", (string)exec.Element("Command"));
+            Assert.Equal(("Runtime.exe", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "runtime")), ((string)exec.Element("Command"), (string)exec.Element("WorkingDirectory")));
             Assert.Contains("-packages \"b\"", (string)exec.Element("Arguments"));
         }
 
@@ -133,7 +133,7 @@ namespace ELTSnapDeveloper.Tests
                 Support.Answer("Message", "OK", () => Support.Click(schedule, "btnAgentJob"));
             }
             var step = Query($"SELECT s.[command] FROM [msdb].[sysjobs] j JOIN [msdb].[sysjobsteps] s ON s.[job_id] = j.[job_id] WHERE j.[name] = 'ELT - {project}'").Tables[0];
-            Assert.Equal($"cd \"runtime/Runtime.exe\" && runtime/Runtime -server \"srv\" -database \"elt\" -project \"{project}\"", step.Rows.Cast<DataRow>().Single()[0]);
+            Assert.Equal($"cd \"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "runtime")}\" && Runtime -server \"srv\" -database \"elt\" -project \"{project}\"", step.Rows.Cast<DataRow>().Single()[0]);
         }
 
         [Fact]

@@ -129,6 +129,16 @@ namespace DatabaseWrapper
             query = Regex.Replace(query, @"\bGETDATE\(\)", "NOW()", RegexOptions.IgnoreCase);
             // datediff(day, a, b) counts b - a in days; MariaDB's DATEDIFF takes them the other way round.
             query = Regex.Replace(query, @"\bdatediff\s*\(\s*day\s*,\s*([^,()]+?)\s*,\s*([^,()]+(\(\))?)\s*\)", "DATEDIFF($2, $1)", RegexOptions.IgnoreCase);
+            // CREATE TABLE in SQL Server's form: [type] after a column  →  type; n?varchar(max)  →
+            // LONGTEXT; IDENTITY(1,1)  →  AUTO_INCREMENT; [NON]CLUSTERED, WITH (index options) and
+            // ON [PRIMARY] dropped.
+            if (Regex.IsMatch(query, @"^\s*CREATE\s+TABLE\b", RegexOptions.IgnoreCase))
+            {
+                query = Regex.Replace(query, @"(\]\s+)\[(\w+)\]", "$1$2");
+                query = Regex.Replace(query, @"\bn?varchar\s*\(\s*max\s*\)", "LONGTEXT", RegexOptions.IgnoreCase);
+                query = Regex.Replace(query, @"\bIDENTITY\s*\(\s*1\s*,\s*1\s*\)", "AUTO_INCREMENT", RegexOptions.IgnoreCase);
+                query = Regex.Replace(query, @"\b(NON)?CLUSTERED\b|\bWITH\s*\([^)]*\)|\bON\s+\[PRIMARY\]", "", RegexOptions.IgnoreCase);
+            }
             // SELECT TOP n …  →  SELECT … LIMIT n, at the end of that statement.
             return string.Join(";", query.Split(';').Select(statement =>
             {
