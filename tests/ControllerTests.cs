@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using DatabaseWrapper;
 using Xunit;
 
 namespace ELTSnapDeveloper.Tests
@@ -9,7 +8,6 @@ namespace ELTSnapDeveloper.Tests
     /// <summary>The controllers' jobs against the throwaway metadata database.</summary>
     public class ControllerTests
     {
-        static DataSet Query(string sql) => new SQLDatabaseWrapper(System.Configuration.ConfigurationManager.ConnectionStrings["ELTSnapConnection"].ToString()).ExecuteQuery(sql);
 
         static int NewProject()
         {
@@ -48,7 +46,7 @@ namespace ELTSnapDeveloper.Tests
             // The delete batch binds the name to a declared variable first.
             controller.DeleteParameter(name);
             Assert.Empty(controller.GetSelectedParameter(name).Tables[0].Rows);
-            Assert.Empty(Query($"SELECT * FROM [elt].[project_parameter] WHERE [parameter_name] = '{name}'").Tables[0].Rows);
+            Assert.Empty(Support.Query($"SELECT * FROM [elt].[project_parameter] WHERE [parameter_name] = '{name}'").Tables[0].Rows);
         }
 
         [Fact]
@@ -174,12 +172,12 @@ namespace ELTSnapDeveloper.Tests
             var log = new ErrorLogController();
             Assert.True(log.CheckIfAppliactionLogTableExistis());
             string message = Support.Unique("Failure");
-            Query("INSERT INTO [dbo].[application_error_log] ([log_message], [log_date]) VALUES ('old', DATE_SUB(CURDATE(), INTERVAL 61 DAY))");
+            Support.Query("INSERT INTO [dbo].[application_error_log] ([log_message], [log_date]) VALUES ('old', DATE_SUB(CURDATE(), INTERVAL 61 DAY))");
             try { throw new InvalidOperationException(message); }
             catch (Exception ex) { log.InsertErrorLog(ex); }
 
             // The insert purges rows more than 60 days old, then stores today's.
-            var rows = Query("SELECT [log_message], [log_date] FROM [dbo].[application_error_log]").Tables[0].Rows.Cast<DataRow>().ToList();
+            var rows = Support.Query("SELECT [log_message], [log_date] FROM [dbo].[application_error_log]").Tables[0].Rows.Cast<DataRow>().ToList();
             Assert.Equal(DateTime.Today, rows.Single(r => (string)r[0] == message)[1]);
             Assert.DoesNotContain(rows, r => (string)r[0] == "old");
         }

@@ -18,9 +18,6 @@ namespace ELTSnapDeveloper.Tests
 
         static void StartProgram() => typeof(frmMain).Assembly.GetType("ELTSnapDeveloper.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 
-        static void Raise(object target, string method, EventArgs e) =>
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
-
         static T Member<T>(frmMain main, string name) => (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
 
         static string[] Items(ListBox list) => list.Items.Cast<object>().Select(list.GetItemText).ToArray();
@@ -29,7 +26,7 @@ namespace ELTSnapDeveloper.Tests
         {
             var projects = Support.Find<ComboBox>(main, "cbProjects");
             projects.SelectedValue = project;
-            Raise(projects, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Support.Raise(projects, "OnSelectionChangeCommitted", EventArgs.Empty);
         }
 
         [Fact]
@@ -38,7 +35,7 @@ namespace ELTSnapDeveloper.Tests
             string project = Support.Unique("Project");
             new ProjectController().SaveProject(new ProjectModel { ProjectName = project, TemplateGroup = "Framework Logging" });
             // A missing error log table is created again at the start.
-            new DatabaseWrapper.SQLDatabaseWrapper(ConfigurationManager.ConnectionStrings["ELTSnapConnection"].ToString()).ExecuteQuery("DROP TABLE [dbo].[application_error_log]");
+            Support.Query("DROP TABLE [dbo].[application_error_log]");
             Assert.Equal(0, Support.CloseWindows("Error message", () => Support.WhenShown<frmMain>(main =>
             {
                 var projects = Support.Find<ComboBox>(main, "cbProjects");
@@ -115,11 +112,11 @@ namespace ELTSnapDeveloper.Tests
 
                 // The arrows move the selected item into the project and back out.
                 available.SelectedIndex = Array.IndexOf(Items(available), "Par" + tag);
-                Raise(Member<PictureBox>(main, "btnMoveLeft"), "OnClick", EventArgs.Empty);
+                Support.Raise(Member<PictureBox>(main, "btnMoveLeft"), "OnClick", EventArgs.Empty);
                 Assert.Contains("Par" + tag, Items(inProject));
                 Assert.Equal("Par" + tag, new ParameterController().GetParametersInProject(project).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).Single(n => n.ToString() == "Par" + tag));
                 inProject.SelectedIndex = Array.IndexOf(Items(inProject), "Par" + tag);
-                Raise(Member<PictureBox>(main, "btnMoveRight"), "OnClick", EventArgs.Empty);
+                Support.Raise(Member<PictureBox>(main, "btnMoveRight"), "OnClick", EventArgs.Empty);
                 Assert.DoesNotContain("Par" + tag, Items(inProject));
                 Assert.Contains("Par" + tag, Items(available));
             }
@@ -142,7 +139,7 @@ namespace ELTSnapDeveloper.Tests
                 var available = Support.Find<ListBox>(main, "lbAvailableData");
                 inProject.SelectedIndex = 0;
                 var item = available.GetItemRectangle(Array.IndexOf(Items(available), "Out" + tag));
-                Raise(available, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, item.X + 2, item.Y + 2, 0));
+                Support.Raise(available, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, item.X + 2, item.Y + 2, 0));
                 Support.WhenShown<frmWarningConnection>(f => Assert.Equal("Show Dependencies for 'Out" + tag + "'", Support.Find<Label>(f, "lblMessage").Text),
                     () => Member<ToolStripMenuItem>(main, "showDependenciesToolStripMenuItem").PerformClick());
                 Member<ContextMenuStrip>(main, "cmsShowDependencies").Close();

@@ -193,7 +193,8 @@ namespace ELTSnapDeveloper.Tests
                 // Evaluate saves first, so with the taken name it saves nothing.
                 Support.Type(another, "txtForeachQuery", "SELECT other FROM t");
                 Assert.Equal(0, Support.CloseWindows("Information", () => Support.CloseWindows("Evaluate Expression", () => Support.Click(another, "btnEvaluateForeachExp"))));
-                Assert.Equal(("SELECT name FROM t", _connection), (_packages.GetSelecteForeachExecuteSQLPackage(name).ForeachQuery, _packages.GetSelecteForeachExecuteSQLPackage(name).ForeachConnection));
+                var stored = _packages.GetSelecteForeachExecuteSQLPackage(name);
+                Assert.Equal(("SELECT name FROM t", _connection), (stored.ForeachQuery, stored.ForeachConnection));
             }
         }
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DatabaseWrapper;
 using Xunit;
 
 namespace ELTSnapDeveloper.Tests
@@ -17,7 +16,6 @@ namespace ELTSnapDeveloper.Tests
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         }
 
-        static DataSet Query(string sql) => new SQLDatabaseWrapper(System.Configuration.ConfigurationManager.ConnectionStrings["ELTSnapConnection"].ToString()).ExecuteQuery(sql);
 
         static string OutputOf(Form form)
         {
@@ -88,7 +86,7 @@ namespace ELTSnapDeveloper.Tests
         public void QueryHistoryListsThePackagesQueriesNewestFirst()
         {
             string package = "Execute SQL - " + Support.Unique("");
-            Query($"INSERT INTO [elt].[query_history] VALUES ('SELECT 1', '2026-01-01', 'Execute SQL', '{package}', 7), ('SELECT 2', '2026-02-01', 'Execute SQL', '{package}', 7), ('SELECT 3', '2026-03-01', 'Data Flow', '{package}', 7)");
+            Support.Query($"INSERT INTO [elt].[query_history] VALUES ('SELECT 1', '2026-01-01', 'Execute SQL', '{package}', 7), ('SELECT 2', '2026-02-01', 'Execute SQL', '{package}', 7), ('SELECT 3', '2026-03-01', 'Data Flow', '{package}', 7)");
             using (var history = new frmQueryHistory(new PackageController().GetQueryHistory(package, QueryHistoryPattern.Execute_SQL, 7)))
             {
                 history.Show();
@@ -132,7 +130,7 @@ namespace ELTSnapDeveloper.Tests
                 schedule.Show();
                 Support.Answer("Message", "OK", () => Support.Click(schedule, "btnAgentJob"));
             }
-            var step = Query($"SELECT s.[command] FROM [msdb].[sysjobs] j JOIN [msdb].[sysjobsteps] s ON s.[job_id] = j.[job_id] WHERE j.[name] = 'ELT - {project}'").Tables[0];
+            var step = Support.Query($"SELECT s.[command] FROM [msdb].[sysjobs] j JOIN [msdb].[sysjobsteps] s ON s.[job_id] = j.[job_id] WHERE j.[name] = 'ELT - {project}'").Tables[0];
             Assert.Equal($"cd \"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "runtime")}\" && Runtime -server \"srv\" -database \"elt\" -project \"{project}\"", step.Rows.Cast<DataRow>().Single()[0]);
         }
 
@@ -148,12 +146,12 @@ namespace ELTSnapDeveloper.Tests
                     schedule.Show();
                     Support.Find<TextBox>(schedule, "txtJobName").Text = job;
                     Support.Click(schedule, "btnRuntimeJob");
-                    ids[i] = int.Parse(Query($"SELECT [job_id] FROM [dbo].[job] WHERE [job_name] = '{job}'").Tables[0].Rows.Cast<DataRow>().Single()[0].ToString());
+                    ids[i] = int.Parse(Support.Query($"SELECT [job_id] FROM [dbo].[job] WHERE [job_name] = '{job}'").Tables[0].Rows.Cast<DataRow>().Single()[0].ToString());
                     Assert.Equal($"The run is a step of job {ids[i]}.", schedule.Controls.OfType<StatusStrip>().Single().Items[0].Text);
                 }
             }
             Assert.Equal(ids[0], ids[1]);
-            var steps = Query($"SELECT [step_id], [executable], [parameters] FROM [dbo].[job_step] WHERE [job_id] = {ids[0]} ORDER BY [step_id]").Tables[0].Rows;
+            var steps = Support.Query($"SELECT [step_id], [executable], [parameters] FROM [dbo].[job_step] WHERE [job_id] = {ids[0]} ORDER BY [step_id]").Tables[0].Rows;
             Assert.Equal(("runtime/Runtime.exe", "-server \"srv\" -packages \"p1\""), (steps[1][1], steps[1][2]));
         }
     }

@@ -16,6 +16,8 @@ namespace ELTSnapDeveloper.Tests
     {
         public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
 
+        public static System.Data.DataSet Query(string sql) => new DatabaseWrapper.SQLDatabaseWrapper(System.Configuration.ConfigurationManager.ConnectionStrings["ELTSnapConnection"].ToString()).ExecuteQuery(sql);
+
         public static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         /// <summary>Sets a text box's text and raises its KeyUp, as typing does.</summary>
