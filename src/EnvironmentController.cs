@@ -161,12 +161,11 @@ namespace ELTSnapDeveloper
             {
                 SQLDatabaseWrapper db = new SQLDatabaseWrapper(_connectionString);
 
-                // Connection and Project both query the connections function, while Environemnt
-                // queries the projects function. Any other value leaves ds empty without error.
+                // Connection queries the connections function, while Project and Environemnt
+                // query the projects function. Any other value leaves ds empty without error.
                 switch (type)
                 {
                     case ArgumentTypeEnum.Connection:
-                    case ArgumentTypeEnum.Project:
                         ds = db.ExecuteFunction(
                             "[elt].[show connections using environment]",
                             new Dictionary<string, object>
@@ -176,6 +175,7 @@ namespace ELTSnapDeveloper
                         );
                         break;
 
+                    case ArgumentTypeEnum.Project:
                     case ArgumentTypeEnum.Environemnt:
                         ds = db.ExecuteFunction(
                             "[elt].[show projects using environment]",

@@ -269,25 +269,30 @@ namespace ELTSnapDeveloper
                 startInfo.UseShellExecute = false;
                 startInfo.CreateNoWindow = true;
 
-                Process process = new Process();
-                process.StartInfo = startInfo;
-                process.Start();
-
-                // Standard output is read to the end before standard error is touched. This call
-                // blocks until the runner closes its output, which normally means it has exited.
-                result = process.StandardOutput.ReadToEnd();
-
-                // To fix runsnap's hiding error messages
-                if (result.Contains("Project:"))
+                using (Process process = new Process())
                 {
-                    // IndexOf finds the first "Project:". For output "A\nProject: X", success is
-                    // "A\n" and the tail is "Project: X", giving "A\n" + stderr + "Project: X".
-                    string success = result.Substring(0, result.IndexOf("Project:"));
+                    process.StartInfo = startInfo;
+                    process.Start();
+                    // Standard error is read alongside standard output, so a runner that fills one
+                    // pipe while the other is still open cannot block.
+                    var errorText = process.StandardError.ReadToEndAsync();
 
-                    string error = process.StandardError.ReadToEnd()
-                        + result.Substring(result.IndexOf("Project:"));
+                    // This call blocks until the runner closes its output, which normally means it
+                    // has exited.
+                    result = process.StandardOutput.ReadToEnd();
 
-                    result = success + error;
+                    // To fix runsnap's hiding error messages
+                    if (result.Contains("Project:"))
+                    {
+                        // IndexOf finds the first "Project:". For output "A\nProject: X", success is
+                        // "A\n" and the tail is "Project: X", giving "A\n" + stderr + "Project: X".
+                        string success = result.Substring(0, result.IndexOf("Project:"));
+
+                        string error = errorText.Result
+                            + result.Substring(result.IndexOf("Project:"));
+
+                        result = success + error;
+                    }
                 }
             }
             catch (Exception ex)
@@ -331,21 +336,26 @@ namespace ELTSnapDeveloper
                 startInfo.UseShellExecute = false;
                 startInfo.CreateNoWindow = true;
 
-                Process process = new Process();
-                process.StartInfo = startInfo;
-                process.Start();
-
-                result = process.StandardOutput.ReadToEnd();
-
-                // To fix runsnap's hiding error messages
-                if (result.Contains("Project:"))
+                using (Process process = new Process())
                 {
-                    string success = result.Substring(0, result.IndexOf("Project:"));
+                    process.StartInfo = startInfo;
+                    process.Start();
+                    // Standard error is read alongside standard output, so a runner that fills one
+                    // pipe while the other is still open cannot block.
+                    var errorText = process.StandardError.ReadToEndAsync();
 
-                    string error = process.StandardError.ReadToEnd()
-                        + result.Substring(result.IndexOf("Project:"));
+                    result = process.StandardOutput.ReadToEnd();
 
-                    result = success + error;
+                    // To fix runsnap's hiding error messages
+                    if (result.Contains("Project:"))
+                    {
+                        string success = result.Substring(0, result.IndexOf("Project:"));
+
+                        string error = errorText.Result
+                            + result.Substring(result.IndexOf("Project:"));
+
+                        result = success + error;
+                    }
                 }
             }
             catch (Exception ex)
@@ -389,23 +399,28 @@ namespace ELTSnapDeveloper
                 startInfo.UseShellExecute = false;
                 startInfo.CreateNoWindow = true;
 
-                Process process = new Process();
-                process.StartInfo = startInfo;
-                process.Start();
-
-                result = process.StandardOutput.ReadToEnd();
-
-                // This uses the same splice of standard error before the "Project:" marker as
-                // RunPackage, so an evaluation that fails reports its error text in the returned
-                // value.
-                if (result.Contains("Project:"))
+                using (Process process = new Process())
                 {
-                    string success = result.Substring(0, result.IndexOf("Project:"));
+                    process.StartInfo = startInfo;
+                    process.Start();
+                    // Standard error is read alongside standard output, so a runner that fills one
+                    // pipe while the other is still open cannot block.
+                    var errorText = process.StandardError.ReadToEndAsync();
 
-                    string error = process.StandardError.ReadToEnd()
-                        + result.Substring(result.IndexOf("Project:"));
+                    result = process.StandardOutput.ReadToEnd();
 
-                    result = success + error;
+                    // This uses the same splice of standard error before the "Project:" marker as
+                    // RunPackage, so an evaluation that fails reports its error text in the returned
+                    // value.
+                    if (result.Contains("Project:"))
+                    {
+                        string success = result.Substring(0, result.IndexOf("Project:"));
+
+                        string error = errorText.Result
+                            + result.Substring(result.IndexOf("Project:"));
+
+                        result = success + error;
+                    }
                 }
             }
             catch (Exception ex)

@@ -223,9 +223,9 @@ namespace ELTSnapDeveloper
             try
             {
                 // Only String parameters linked to the project, minus names ending in
-                // _ConnectString, _Server, _Database or _Provider. In LIKE the underscore matches
-                // any single character, so a name such as "xConnectString" is excluded too.
-                string query = string.Format("SELECT p.* FROM [elt].[parameter] p INNER JOIN [elt].[project_parameter] pp ON p.parameter_name = pp.parameter_name WHERE [parameter_type] = 'String' AND  p.[parameter_name] NOT IN (SELECT [parameter_name] FROM [elt].[parameter] WHERE [parameter_name] like '%_ConnectString' OR [parameter_name] like '%_Server' OR [parameter_name] like '%_Database' OR [parameter_name] like '%_Provider') AND pp.project_id = {0}", projectId);
+                // _ConnectString, _Server, _Database or _Provider. The underscore is escaped, as
+                // in LIKE it would match any single character.
+                string query = string.Format("SELECT p.* FROM [elt].[parameter] p INNER JOIN [elt].[project_parameter] pp ON p.parameter_name = pp.parameter_name WHERE [parameter_type] = 'String' AND  p.[parameter_name] NOT IN (SELECT [parameter_name] FROM [elt].[parameter] WHERE [parameter_name] like '%!_ConnectString' ESCAPE '!' OR [parameter_name] like '%!_Server' ESCAPE '!' OR [parameter_name] like '%!_Database' ESCAPE '!' OR [parameter_name] like '%!_Provider' ESCAPE '!') AND pp.project_id = {0}", projectId);
                 SQLDatabaseWrapper wrapper = new SQLDatabaseWrapper(_connectionString);
                 dataSet = wrapper.ExecuteQuery(query);
             }

@@ -77,6 +77,7 @@ namespace ELTSnapDeveloper
                             ErrorLogController errorLog = new ErrorLogController("");
                             errorLog.InsertErrorLog(ex);
                             MessageBox.Show(ex.Message + " Please contact us at support@vendor.example for assistance.", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                     }
                     else
@@ -115,11 +116,11 @@ namespace ELTSnapDeveloper
                             MessageBox.Show("We are not able to update task due to security options. The selected option is to run task, whether user is logged on or not and in order to change the task please use Windows Task Scheduler application.", "Message", 
                                 MessageBoxButtons.OK, 
                                 MessageBoxIcon.Exclamation);
+                            return;
                         }                      
                     }                    
                 }
-                // Shown after both create and update, and even when the inner registration failed
-                // and was caught.
+                // Shown after both create and update; a failed registration returns before it.
                 MessageBox.Show(string.Format("New Task with the name '{0}' is created in Windows Task Scheduler. Please note that Security option for created task is 'Run only when user is logged on'! This behavior can be changed directly in ‘Window Task Scheduler’.", name), "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -207,7 +208,7 @@ namespace ELTSnapDeveloper
                     jobStepParams.Add("@step_name", "Run job");
                     jobStepParams.Add("@executable", ar[ar.Length - 1]);
                     jobStepParams.Add("@parameters", command);
-                    jobStepParams.Add("@run_in_directory", "python");
+                    jobStepParams.Add("@run_in_directory", Path.GetDirectoryName(Path.GetFullPath(ConfigurationManager.AppSettings["RuntimeWorkingDirectory"])));
                     jobStepParams.Add("@escape_backslashes_in_command", "N");
                     sqlDatabase.ExecuteStoredProcedure("[dbo].[Save Job Step]", jobStepParams);
                 }
@@ -224,7 +225,7 @@ namespace ELTSnapDeveloper
                     jobStepParams.Add("@step_name", "Run job");
                     jobStepParams.Add("@executable", ar[ar.Length - 1]);
                     jobStepParams.Add("@parameters", command);
-                    jobStepParams.Add("@run_in_directory", "python");
+                    jobStepParams.Add("@run_in_directory", Path.GetDirectoryName(Path.GetFullPath(ConfigurationManager.AppSettings["RuntimeWorkingDirectory"])));
                     jobStepParams.Add("@escape_backslashes_in_command", "N");
 
                     sqlDatabase.ExecuteStoredProcedure("[dbo].[Save Job Step]", jobStepParams);

@@ -441,7 +441,7 @@ namespace ELTSnapDeveloper
         private void backgroundWorker1_RunWorkerCompleted(object sender, 
             System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            toolStripStatusLabel.Text = "Data successfully retrieved!";
+            toolStripStatusLabel.Text = e.Error == null ? "Data successfully retrieved!" : e.Error.Message;
             // Checking the box raises CheckedChanged. That runs EnableKeyVaultControls again
             // (resetting flags 2 and 3) and disables Save. GetKeyVaults is skipped because
             // _validateFields is still false. ValidControl is restored just below.

@@ -153,8 +153,10 @@ namespace ELTSnapDeveloper
 
 		private void btnClone_Click(object sender, EventArgs e)//Clone Connection
 		{
-			frmCloneConnection cloneForm = new frmCloneConnection(txtConnectionName.Text, "OleDB", _projectID);
-			cloneForm.ShowDialog();
+			using (frmCloneConnection cloneForm = new frmCloneConnection(txtConnectionName.Text, "OleDB", _projectID))
+			{
+			    cloneForm.ShowDialog();
+			}
 		}
 		private void ButtonSecretServer_Click(object sender, EventArgs e)
 		{
@@ -227,9 +229,10 @@ namespace ELTSnapDeveloper
 			var providerTable = controller.GetSelectedParameter(txtConnectionName.Text + "_Provider");
 			if (providerTable.Tables[0].Rows.Count > 0)
 			{
-				// The value is added to the list as well so that setting Text shows it even when
-				// it is not one of the preset providers; repeated fetches add it again.
-				cbProvider.Items.Add(providerTable.Tables[0].Rows[0][1].ToString());
+				// The value is added to the list as well, once, so that setting Text shows it even
+				// when it is not one of the preset providers.
+				if (!cbProvider.Items.Contains(providerTable.Tables[0].Rows[0][1].ToString()))
+					cbProvider.Items.Add(providerTable.Tables[0].Rows[0][1].ToString());
 				cbProvider.Text = providerTable.Tables[0].Rows[0][1].ToString();
 				if (!string.IsNullOrWhiteSpace(providerTable.Tables[0].Rows[0][4].ToString()))
 					cbProvider.Enabled = false;
@@ -240,7 +243,8 @@ namespace ELTSnapDeveloper
 			{
 				if (_model != null)
 				{
-					cbProvider.Items.Add(_model.Provider);
+					if (!cbProvider.Items.Contains(_model.Provider))
+						cbProvider.Items.Add(_model.Provider);
 					cbProvider.Text = _model.Provider;
 				}
 			}

@@ -218,8 +218,10 @@ namespace ELTSnapDeveloper
         // Clone parameter to other projects.
         private void btnClone_Click(object sender, EventArgs e)
         {
-            frmCloneParameter cloneParameter = new frmCloneParameter(txtParameterName.Text, _projectID);
-            cloneParameter.ShowDialog();
+            using (frmCloneParameter cloneParameter = new frmCloneParameter(txtParameterName.Text, _projectID))
+            {
+                cloneParameter.ShowDialog();
+            }
         }
 
         #region KEY VAULT
@@ -580,7 +582,7 @@ namespace ELTSnapDeveloper
         // Finishing job and populating cbKeyVaultName and cbParameterValue controls with client data.
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            toolStripStatusLabel.Text = "Data successfully retrieved!";
+            toolStripStatusLabel.Text = e.Error == null ? "Data successfully retrieved!" : e.Error.Message;
             // This also forces the box checked even when the name lacks "_ConnectString". In that
             // case CheckedChanged hides the key vault controls again and clears the box.
             checkBoxKeyVault.Checked = true;

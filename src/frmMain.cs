@@ -242,21 +242,27 @@ namespace ELTSnapDeveloper
 
             // Gets the configured connection string and this form, so the manager can work on the
             // same database.
-            Form frm = new SnapMart.frmSnapMart(connectionString, this);
-            frm.ShowDialog();
+            using (Form frm = new SnapMart.frmSnapMart(connectionString, this))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void registerProductToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmRegister frm = new frmRegister();
-            frm.ShowDialog();
+            using (frmRegister frm = new frmRegister())
+            {
+                frm.ShowDialog();
+            }
             LoadData();
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmAbout frm = new frmAbout();
-            frm.ShowDialog();
+            using (frmAbout frm = new frmAbout())
+            {
+                frm.ShowDialog();
+            }
             LoadData();
         }
 
@@ -432,8 +438,10 @@ namespace ELTSnapDeveloper
             var currentDB = currentConnection[1].Split('=')[1];
             var currentAuth = currentConnection[2].Split('=')[1];
 
-            frmConnectionChange frm = new frmConnectionChange(currentServer, currentDB, currentAuth, ConfigurationManager.ConnectionStrings["ELTSnapConnection"].ToString(), this);
-            frm.ShowDialog();
+            using (frmConnectionChange frm = new frmConnectionChange(currentServer, currentDB, currentAuth, ConfigurationManager.ConnectionStrings["ELTSnapConnection"].ToString(), this))
+            {
+                frm.ShowDialog();
+            }
             LoadData();
         }
 
@@ -520,8 +528,12 @@ namespace ELTSnapDeveloper
             // out completely rather than passed as "".
             var cmd = String.IsNullOrWhiteSpace(cbEnvironments.Text) ? String.Format("{3} -server \"{0}\" -database \"{1}\" -project \"{2}\"", _serverName, _databaseName, cbProjects.Text, processName) :
                 String.Format("{4} -server \"{0}\" -database \"{1}\" -project \"{2}\" -environment \"{3}\"", _serverName, _databaseName, cbProjects.Text, cbEnvironments.Text, processName);
-            frmCommand frm = new frmCommand(cmd, _projectID, cbEnvironments.Text);
-            frm.ShowDialog();
+            if (!String.IsNullOrWhiteSpace(packages))
+                cmd += String.Format(" -packages \"{0}\"", packages);
+            using (frmCommand frm = new frmCommand(cmd, _projectID, cbEnvironments.Text))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private async void btnRun_Click(object sender, EventArgs e)
@@ -540,6 +552,7 @@ namespace ELTSnapDeveloper
             {
                 ProjectController projectController = new ProjectController();
                 projectController.UpdateTemplateGroup(_projectID, cbEnvironments.Text, cbTemplateGroup.Text);
+                _isTemplateGroupChanged = false;
             }
 
             txtProgress.Text = string.Empty;
@@ -738,9 +751,10 @@ namespace ELTSnapDeveloper
         private void CbEnvironments_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Column 0 is the environment name and column 1 its template group. The blank first
-            // row has an empty name and leads straight to a plain refresh.
+            // row has an empty name and, like a project without environments, leads straight to a
+            // plain refresh.
             DataRowView selectedEnvironment = (DataRowView)cbEnvironments.SelectedItem;
-            if (!string.IsNullOrWhiteSpace(selectedEnvironment.Row.ItemArray[0].ToString()))
+            if (!string.IsNullOrWhiteSpace(selectedEnvironment?.Row.ItemArray[0].ToString()))
             {
                 if (!String.IsNullOrWhiteSpace(selectedEnvironment.Row.ItemArray[1].ToString()))
                 {
@@ -1028,7 +1042,7 @@ namespace ELTSnapDeveloper
             }
             else if (this._subMenuClickedItem == "Environment")
             {
-                if (lbProjectData.SelectedItems.Count > 1)
+                if (lbAvailableData.SelectedItems.Count > 1)
                 {
                     MessageBox.Show("Please select one environment!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -1055,9 +1069,11 @@ namespace ELTSnapDeveloper
 
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmPackages frmPackages = new frmPackages(this._projectID, this.cbProjects.Text, this.cbEnvironments.Text,
-                _serverName, _databaseName);
-            frmPackages.ShowDialog();
+            using (frmPackages frmPackages = new frmPackages(this._projectID, this.cbProjects.Text, this.cbEnvironments.Text,
+                _serverName, _databaseName))
+            {
+                frmPackages.ShowDialog();
+            }
             GetProjectData();
         }
 
@@ -1143,8 +1159,10 @@ namespace ELTSnapDeveloper
                 {
                     // The run happens in a separate form that receives the ';'-joined package
                     // names. The lists are refreshed after it closes.
-                    frmRunPackage frmRunPackage = new frmRunPackage(_serverName, _databaseName, cbProjects.Text, cbEnvironments.Text, packages);
-                    frmRunPackage.ShowDialog();
+                    using (frmRunPackage frmRunPackage = new frmRunPackage(_serverName, _databaseName, cbProjects.Text, cbEnvironments.Text, packages))
+                    {
+                        frmRunPackage.ShowDialog();
+                    }
                     GetProjectData();
                 }
                 else
@@ -1172,9 +1190,11 @@ namespace ELTSnapDeveloper
         }
         private void editToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            frmPackages frmPackages = new frmPackages(_projectID, this.cbProjects.Text, this.cbEnvironments.Text,
-                _serverName, _databaseName);
-            frmPackages.ShowDialog();
+            using (frmPackages frmPackages = new frmPackages(_projectID, this.cbProjects.Text, this.cbEnvironments.Text,
+                _serverName, _databaseName))
+            {
+                frmPackages.ShowDialog();
+            }
             GetProjectData();
         }
 
@@ -1256,8 +1276,10 @@ namespace ELTSnapDeveloper
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    frmRunPackage frmRunPackage = new frmRunPackage(_serverName, _databaseName, cbProjects.Text, cbEnvironments.Text, packages);
-                    frmRunPackage.ShowDialog();
+                    using (frmRunPackage frmRunPackage = new frmRunPackage(_serverName, _databaseName, cbProjects.Text, cbEnvironments.Text, packages))
+                    {
+                        frmRunPackage.ShowDialog();
+                    }
                     GetProjectData();
                 }
                 else
@@ -1403,35 +1425,40 @@ namespace ELTSnapDeveloper
                 Func<string, string> escape = value => (value ?? string.Empty).Replace("\"", "\\\"");
 
                 // Start the child process.
-                var p = new Process();
-                var info = new ProcessStartInfo(); // info contains parameters 
-                info.FileName = ConfigurationManager.AppSettings["RuntimeWorkingDirectory"]; // we start this process
-                info.Arguments = String.Format("-server \"{0}\" -database \"{1}\" -project \"{2}\" -environment \"{3}\" -packages \"{4}\"",
-                    escape(_serverName), escape(_databaseName), escape(projectName), escape(environment), escape(packages));
-                // UseShellExecute must be false for standard output and error to be redirected.
-                // With the shell, the Redirect* settings are not allowed.
-                info.UseShellExecute = false;
-                info.RedirectStandardOutput = true;
-                info.RedirectStandardError = true;
-                info.CreateNoWindow = true;
-                info.ErrorDialog = true;
-                info.WorkingDirectory = wDirectory;
-
-                p.StartInfo = info;
-                p.Start();
-
-                // This read blocks until the tool closes its output. That is why RunProject is
-                // only called through Task.Run from the UI.
-                output = p.StandardOutput.ReadToEnd();
-
-                // Text before the first "Project:" marker is kept as the head. The tool's standard
-                // error is placed between that head and the rest from "Project:" onward. With no
-                // marker, standard error is never read and only standard output is returned.
-                if (output.Contains("Project:"))
+                using (var p = new Process())
                 {
-                    var res = output.Substring(0, output.IndexOf("Project:"));
-                    var err = p.StandardError.ReadToEnd() + output.Substring(output.IndexOf("Project:"));
-                    output = res + err;
+                    var info = new ProcessStartInfo(); // info contains parameters 
+                    info.FileName = ConfigurationManager.AppSettings["RuntimeWorkingDirectory"]; // we start this process
+                    info.Arguments = String.Format("-server \"{0}\" -database \"{1}\" -project \"{2}\" -environment \"{3}\" -packages \"{4}\"",
+                        escape(_serverName), escape(_databaseName), escape(projectName), escape(environment), escape(packages));
+                    // UseShellExecute must be false for standard output and error to be redirected.
+                    // With the shell, the Redirect* settings are not allowed.
+                    info.UseShellExecute = false;
+                    info.RedirectStandardOutput = true;
+                    info.RedirectStandardError = true;
+                    info.CreateNoWindow = true;
+                    info.ErrorDialog = true;
+                    info.WorkingDirectory = wDirectory;
+
+                    p.StartInfo = info;
+                    p.Start();
+                    // Standard error is read alongside standard output, so a tool that fills one pipe
+                    // while the other is still open cannot block.
+                    var errText = p.StandardError.ReadToEndAsync();
+
+                    // This read blocks until the tool closes its output. That is why RunProject is
+                    // only called through Task.Run from the UI.
+                    output = p.StandardOutput.ReadToEnd();
+
+                    // Text before the first "Project:" marker is kept as the head. The tool's standard
+                    // error is placed between that head and the rest from "Project:" onward. With no
+                    // marker, standard error is left out and only standard output is returned.
+                    if (output.Contains("Project:"))
+                    {
+                        var res = output.Substring(0, output.IndexOf("Project:"));
+                        var err = errText.Result + output.Substring(output.IndexOf("Project:"));
+                        output = res + err;
+                    }
                 }
             }
             catch(Exception ex)

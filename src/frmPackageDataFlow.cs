@@ -182,6 +182,7 @@ namespace ELTSnapDeveloper
                     {
                         toolStripStatusLabel.Text = "";
                         _validation.ValidControl[2] = true;
+                        btnEvaluateExp.Enabled = true;
                     }
                     controlNumber++;
                 }
@@ -413,6 +414,7 @@ namespace ELTSnapDeveloper
                 {
                     PackageController packageController = new PackageController();
                     packageController.SaveDataFlowPackage(GetPackageValue());
+                    _oldPackageName = txtPackageName.Text;
                     if (_isNew)
                     {
                         _isNew = false;
@@ -459,8 +461,10 @@ namespace ELTSnapDeveloper
         private void btnSrcQueryHistory_Click(object sender, EventArgs e)
         {
             PackageController packageController = new PackageController();
-            frmQueryHistory frmQueryHistory = new frmQueryHistory(packageController.GetQueryHistory(txtPackageName.Text, QueryHistoryPattern.Data_Flow, _projectID));
-            frmQueryHistory.ShowDialog();
+            using (frmQueryHistory frmQueryHistory = new frmQueryHistory(packageController.GetQueryHistory(txtPackageName.Text, QueryHistoryPattern.Data_Flow, _projectID)))
+            {
+                frmQueryHistory.ShowDialog();
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -470,9 +474,9 @@ namespace ELTSnapDeveloper
             PackageController packageController = new PackageController();
             // More than one dependency row means other items reference this package, so the user
             // must confirm before changes are saved.
-            if (!_isNew && packageController.ShowPackageDependencies(txtPackageName.Text).Tables[0].Rows.Count > 1)
+            if (!_isNew && packageController.ShowPackageDependencies(_oldPackageName).Tables[0].Rows.Count > 1)
             {
-                using (frmWarningConnection frmWarningConnection = new frmWarningConnection("Are you sure you want to save changes for selected package?", txtPackageName.Text, ArgumentTypeEnum.Package, null))
+                using (frmWarningConnection frmWarningConnection = new frmWarningConnection("Are you sure you want to save changes for selected package?", _oldPackageName, ArgumentTypeEnum.Package, null))
                 {
                     if (frmWarningConnection.ShowDialog() == DialogResult.OK)
                     {
@@ -492,13 +496,13 @@ namespace ELTSnapDeveloper
         {
             DialogResult = DialogResult.Ignore;
             PackageController packageController = new PackageController();
-            if (packageController.ShowPackageDependencies(txtPackageName.Text).Tables[0].Rows.Count > 1)
+            if (packageController.ShowPackageDependencies(_oldPackageName).Tables[0].Rows.Count > 1)
             {
-                using (frmWarningConnection frmWarningConnection = new frmWarningConnection("Are you sure you want to delete selected package?", txtPackageName.Text, ArgumentTypeEnum.Package, null))
+                using (frmWarningConnection frmWarningConnection = new frmWarningConnection("Are you sure you want to delete selected package?", _oldPackageName, ArgumentTypeEnum.Package, null))
                 {
                     if (frmWarningConnection.ShowDialog() == DialogResult.OK)
                     {
-                        packageController.DeleteDataFlowPackage(txtPackageName.Text);
+                        packageController.DeleteDataFlowPackage(_oldPackageName);
                         DialogResult = DialogResult.OK;
                     }
                 }
@@ -508,7 +512,7 @@ namespace ELTSnapDeveloper
                 var result = MessageBox.Show("Are you sure you want to delete selected package?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
-                    packageController.DeleteDataFlowPackage(txtPackageName.Text);
+                    packageController.DeleteDataFlowPackage(_oldPackageName);
                     DialogResult = DialogResult.OK;
                 }
                 // The close runs even when the user answers No. Because DialogResult is still
@@ -524,12 +528,15 @@ namespace ELTSnapDeveloper
             // The current field values are saved before the confirmation, so a declined run still
             // keeps the edits.
             packageController.SaveDataFlowPackage(GetPackageValue());
+            _oldPackageName = txtPackageName.Text;
             using (frmRunConfirmationForm frmRunConfirmationForm = new frmRunConfirmationForm("Are you sure you want to run selected package?", _projectID, _environmentName, false))
             {
                 if (frmRunConfirmationForm.ShowDialog() == DialogResult.OK)
                 {
-                    frmRunPackage frmRunPackage = new frmRunPackage(_serverName, _databaseName, _projectName, _environmentName, txtPackageName.Text);
-                    frmRunPackage.ShowDialog();
+                    using (frmRunPackage frmRunPackage = new frmRunPackage(_serverName, _databaseName, _projectName, _environmentName, txtPackageName.Text))
+                    {
+                        frmRunPackage.ShowDialog();
+                    }
                 }
             }
         }
@@ -621,8 +628,10 @@ namespace ELTSnapDeveloper
         {
             string command = $"{_runtimeName} -server \"{_serverName}\" -database \"{_databaseName}\" -project \"{_projectName}\" -packages \"{txtPackageName.Text}\"";
             DialogResult = DialogResult.Ignore;
-            frmCommand frmCommand = new frmCommand(command, _projectID, _environmentName);
-            frmCommand.ShowDialog();
+            using (frmCommand frmCommand = new frmCommand(command, _projectID, _environmentName))
+            {
+                frmCommand.ShowDialog();
+            }
         }
 
         private void lbParameters_Enter(object sender, EventArgs e)
@@ -643,8 +652,13 @@ namespace ELTSnapDeveloper
         private void lbParameters_MouseDown(object sender, MouseEventArgs e)
         {
             // This drags SelectedValue, which is the parameter_reference_ads column set in
-            // LoadData, rather than the displayed name.
-            lbParameters.DoDragDrop(lbParameters.SelectedValue, DragDropEffects.Copy);
+            // LoadData, rather than the displayed name. The item under the mouse is selected
+            // first; a click on empty space, at index -1, starts no drag.
+            lbParameters.SelectedIndex = lbParameters.IndexFromPoint(e.X, e.Y);
+            if (lbParameters.SelectedIndex != -1)
+            {
+                lbParameters.DoDragDrop(lbParameters.SelectedValue, DragDropEffects.Copy);
+            }
         }
 
         private void txtSourceQuery_DragDrop(object sender, DragEventArgs e)

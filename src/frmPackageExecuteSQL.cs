@@ -194,6 +194,8 @@ namespace ELTSnapDeveloper
         {
             PackageController package = new PackageController();
             package.SaveExecuteSQLPackage(GetPackageValues());
+            // Later saves find the package under the name it is now stored by.
+            _oldPackageName = txtPackageName.Text;
         }
 
         private void txtPackageQualifier_Leave(object sender, EventArgs e)
@@ -223,7 +225,7 @@ namespace ELTSnapDeveloper
                 var package = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
                 using (frmQueryConfigDimTableMerge frm = new frmQueryConfigDimTableMerge(package))
                 {
-                    if (frm.ShowDialog() != DialogResult.None)
+                    if (frm.ShowDialog() == DialogResult.OK)
                     {
                         // The dialog may return a different project and package, so the form
                         // reloads from what it reports before taking its generated query.
@@ -254,7 +256,7 @@ namespace ELTSnapDeveloper
                 var package = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
                 using (frmQueryConfigFactTablePartition frm = new frmQueryConfigFactTablePartition(package))
                 {
-                    if (frm.ShowDialog() != DialogResult.None)
+                    if (frm.ShowDialog() == DialogResult.OK)
                     {
                         _projectID = frm.ProjID;
                         LoadData(frm.PackageName);
@@ -281,7 +283,7 @@ namespace ELTSnapDeveloper
                 var package = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
                 using (frmQueryConfigFactTableMerge frm = new frmQueryConfigFactTableMerge(package))
                 {
-                    if (frm.ShowDialog() != DialogResult.None)
+                    if (frm.ShowDialog() == DialogResult.OK)
                     {
                         _projectID = frm.ProjID;
                         LoadData(frm.PackageName);
@@ -308,7 +310,7 @@ namespace ELTSnapDeveloper
                 var package = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
                 using (frmQueryConfigFactTableSwitch frm = new frmQueryConfigFactTableSwitch(package))
                 {
-                    if (frm.ShowDialog() != DialogResult.None)
+                    if (frm.ShowDialog() == DialogResult.OK)
                     {
                         _projectID = frm.ProjID;
                         LoadData(frm.PackageName);
@@ -329,8 +331,10 @@ namespace ELTSnapDeveloper
         {
             DialogResult = DialogResult.Ignore;
             PackageController packageController = new PackageController();
-            var frm = new frmQueryHistory(packageController.GetQueryHistory(txtPackageName.Text, QueryHistoryPattern.Execute_SQL, _projectID));
-            frm.ShowDialog();
+            using (var frm = new frmQueryHistory(packageController.GetQueryHistory(txtPackageName.Text, QueryHistoryPattern.Execute_SQL, _projectID)))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void btnClone_Click(object sender, EventArgs e)
@@ -445,9 +449,9 @@ namespace ELTSnapDeveloper
             PackageController package = new PackageController();
             // Dependency rows above one trigger the warning dialog. New packages skip the lookup
             // because they have nothing stored yet.
-            if (!_isNew && package.ShowPackageDependencies(txtPackageName.Text).Tables[0].Rows.Count > 1)
+            if (!_isNew && package.ShowPackageDependencies(_oldPackageName).Tables[0].Rows.Count > 1)
             {
-                using (var frm = new frmWarningConnection("Are you sure you want to save changes for selected package?", txtPackageName.Text, ArgumentTypeEnum.Package))
+                using (var frm = new frmWarningConnection("Are you sure you want to save changes for selected package?", _oldPackageName, ArgumentTypeEnum.Package))
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -469,13 +473,13 @@ namespace ELTSnapDeveloper
             DialogResult = DialogResult.Ignore;
             // Deletion uses the same threshold of more than one dependency row, but it is checked
             // for every package since Delete is visible only after loading.
-            if (executeSQLPackage.ShowPackageDependencies(txtPackageName.Text).Tables[0].Rows.Count > 1)
+            if (executeSQLPackage.ShowPackageDependencies(_oldPackageName).Tables[0].Rows.Count > 1)
             {
-                using (var frm = new frmWarningConnection("Are you sure you want to delete selected package?", txtPackageName.Text, ArgumentTypeEnum.Package))
+                using (var frm = new frmWarningConnection("Are you sure you want to delete selected package?", _oldPackageName, ArgumentTypeEnum.Package))
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        executeSQLPackage.DeleteExecuteSQLPackage(txtPackageName.Text);
+                        executeSQLPackage.DeleteExecuteSQLPackage(_oldPackageName);
                         DialogResult = DialogResult.OK;
                     }
                 }
@@ -485,7 +489,7 @@ namespace ELTSnapDeveloper
             {
                 if (MessageBox.Show("Are you sure you want to delete selected package?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    executeSQLPackage.DeleteExecuteSQLPackage(txtPackageName.Text);
+                    executeSQLPackage.DeleteExecuteSQLPackage(_oldPackageName);
                     DialogResult = DialogResult.OK;
                 }
             }
@@ -509,8 +513,10 @@ namespace ELTSnapDeveloper
             {
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    frmRunPackage runPackage = new frmRunPackage(_serverName, _databaseName, _projectName, _environmentName, txtPackageName.Text);
-                    runPackage.ShowDialog();
+                    using (frmRunPackage runPackage = new frmRunPackage(_serverName, _databaseName, _projectName, _environmentName, txtPackageName.Text))
+                    {
+                        runPackage.ShowDialog();
+                    }
                 }
             }
         }
@@ -519,8 +525,10 @@ namespace ELTSnapDeveloper
         {
             string runtimeCommand = $"{_runtimeName} -server \"{_serverName}\" -database \"{_databaseName}\" -project \"{_projectName}\" -packages \"{txtPackageName.Text}\"";
             DialogResult = DialogResult.Ignore;
-            frmCommand frm = new frmCommand(runtimeCommand, this._projectID, this._environmentName);
-            frm.ShowDialog();
+            using (frmCommand frm = new frmCommand(runtimeCommand, this._projectID, this._environmentName))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cbSourceConnection_SelectionChangeCommitted(object sender, EventArgs e)
@@ -556,9 +564,10 @@ namespace ELTSnapDeveloper
 
         private void lbParameters_MouseDown(object sender, MouseEventArgs e)
         {
-            // Only an existing selection is dragged, so the first press on an unselected list
-            // starts nothing.
-            if (lbParameters.SelectedValue != null)
+            // The item under the mouse is selected first, so the drag carries the clicked
+            // parameter; a click on empty space starts nothing.
+            lbParameters.SelectedIndex = lbParameters.IndexFromPoint(e.X, e.Y);
+            if (lbParameters.SelectedIndex != -1)
             {
                 lbParameters.DoDragDrop(lbParameters.SelectedValue, DragDropEffects.Copy);
             }
@@ -771,6 +780,7 @@ namespace ELTSnapDeveloper
                     {
                         toolStripStatusLabel.Text = "";
                         _validation.ValidControl[2] = true;
+                        btnEvaluateExp.Enabled = true;
                     }
                     // Resetting to 0 after the query step lets the next pass recheck the qualifier
                     // and connection when validation began at 1 or 2.

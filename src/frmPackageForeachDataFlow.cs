@@ -138,6 +138,7 @@ namespace ELTSnapDeveloper
                 {
                     PackageController pack = new PackageController();
                     pack.SaveForeachDataFlowPackage(GetPackageValues());
+                    _oldPackageName = txtPackageName.Text;
                     if (_isNew)
                     {
                         // Once saved, later saves and Save's dependency check treat the package as
@@ -188,6 +189,7 @@ namespace ELTSnapDeveloper
                 {
                     PackageController pack = new PackageController();
                     pack.SaveForeachDataFlowPackage(GetPackageValues());
+                    _oldPackageName = txtPackageName.Text;
                     if (_isNew)
                     {
                         _isNew = false;
@@ -226,8 +228,10 @@ namespace ELTSnapDeveloper
         private void btnForeachHistory_Click(object sender, EventArgs e)
         {
             PackageController pCtrl = new PackageController();
-            frmQueryHistory frm = new frmQueryHistory(pCtrl.GetQueryHistory(txtPackageName.Text, QueryHistoryPattern.Foreach_Data_Flow_Foreach, _projectID));
-            frm.ShowDialog();
+            using (frmQueryHistory frm = new frmQueryHistory(pCtrl.GetQueryHistory(txtPackageName.Text, QueryHistoryPattern.Foreach_Data_Flow_Foreach, _projectID)))
+            {
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -239,8 +243,10 @@ namespace ELTSnapDeveloper
         private void btnHistory_Click(object sender, EventArgs e)
         {
             PackageController pCtrl = new PackageController();
-            frmQueryHistory frm = new frmQueryHistory(pCtrl.GetQueryHistory(txtPackageName.Text, QueryHistoryPattern.Foreach_Data_Flow_Source, _projectID));
-            frm.ShowDialog();
+            using (frmQueryHistory frm = new frmQueryHistory(pCtrl.GetQueryHistory(txtPackageName.Text, QueryHistoryPattern.Foreach_Data_Flow_Source, _projectID)))
+            {
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -266,13 +272,16 @@ namespace ELTSnapDeveloper
             DialogResult = DialogResult.Ignore;
             PackageController pack = new PackageController();
             pack.SaveForeachDataFlowPackage(GetPackageValues());
+            _oldPackageName = txtPackageName.Text;
 
             using (frmRunConfirmationForm frm = new frmRunConfirmationForm("Are you sure you want to run the selected package?", _projectID, _environmentName, false))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    frmRunPackage frmRun = new frmRunPackage(_serverName, _databaseName, _projectName, _environmentName, txtPackageName.Text);
-                    frmRun.ShowDialog();
+                    using (frmRunPackage frmRun = new frmRunPackage(_serverName, _databaseName, _projectName, _environmentName, txtPackageName.Text))
+                    {
+                        frmRun.ShowDialog();
+                    }
                 }
             }
         }
@@ -306,17 +315,17 @@ namespace ELTSnapDeveloper
         {
             PackageController pack = new PackageController();
             DialogResult = DialogResult.Ignore;
-            var dpcy = pack.ShowPackageDependencies(txtPackageName.Text);
+            var dpcy = pack.ShowPackageDependencies(_oldPackageName);
             // More than one dependency row sends the user through the dependency warning dialog
             // instead of a plain Yes/No. This assumes the result always has a first table; an
             // empty DataSet would throw here.
             if (dpcy.Tables[0].Rows.Count > 1)
             {
-                using (frmWarningConnection frm = new frmWarningConnection("Are you sure you want to delete selected package?", txtPackageName.Text, ArgumentTypeEnum.Package, null))
+                using (frmWarningConnection frm = new frmWarningConnection("Are you sure you want to delete selected package?", _oldPackageName, ArgumentTypeEnum.Package, null))
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        pack.DeleteForeachDataFlowPackage(txtPackageName.Text);
+                        pack.DeleteForeachDataFlowPackage(_oldPackageName);
                         DialogResult = DialogResult.OK;
                     }
                 }
@@ -325,7 +334,7 @@ namespace ELTSnapDeveloper
             {
                 if (MessageBox.Show("Are you sure you want to delete selected package?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    pack.DeleteForeachDataFlowPackage(txtPackageName.Text);
+                    pack.DeleteForeachDataFlowPackage(_oldPackageName);
                     DialogResult = DialogResult.OK;
                 }
             }
@@ -341,13 +350,13 @@ namespace ELTSnapDeveloper
             PackageController pack = new PackageController();
 
             DialogResult = DialogResult.Ignore;
-            var dpcy = pack.ShowPackageDependencies(txtPackageName.Text);
+            var dpcy = pack.ShowPackageDependencies(_oldPackageName);
 
             // A new package skips the dependency warning even when rows come back. The dependency
             // query still runs first and needs a first table.
             if (!_isNew && dpcy.Tables[0].Rows.Count > 1)
             {
-                using (frmWarningConnection frm = new frmWarningConnection("Are you sure you want to save changes for selected package?", txtPackageName.Text, ArgumentTypeEnum.Package, null))
+                using (frmWarningConnection frm = new frmWarningConnection("Are you sure you want to save changes for selected package?", _oldPackageName, ArgumentTypeEnum.Package, null))
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -384,8 +393,10 @@ namespace ELTSnapDeveloper
                     _serverName, _databaseName, _projectName, txtPackageName.Text, _runtimeName);
 
             DialogResult = DialogResult.Ignore;
-            frmCommand frm = new frmCommand(cmd, _projectID, _environmentName);
-            frm.ShowDialog();
+            using (frmCommand frm = new frmCommand(cmd, _projectID, _environmentName))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cbDestinationConnection_SelectedIndexChanged(object sender, EventArgs e)
@@ -981,9 +992,10 @@ namespace ELTSnapDeveloper
 
         private void lbParameters_MouseDown(object sender, MouseEventArgs e)
         {
-            // The drag uses the current selection, which before this click may still be the
-            // previous item.
-            if (lbParameters.SelectedValue != null)
+            // The item under the mouse is selected first, so the drag carries the clicked
+            // parameter; a click on empty space starts nothing.
+            lbParameters.SelectedIndex = lbParameters.IndexFromPoint(e.X, e.Y);
+            if (lbParameters.SelectedIndex != -1)
             {
                 lbParameters.DoDragDrop(lbParameters.SelectedValue, DragDropEffects.Copy);
             }

@@ -103,6 +103,7 @@ namespace ELTSnapDeveloper
                 // Saves first so the preview evaluates the stored package under the name in
                 // txtPackageName. After this the package exists, so it is no longer new.
                 controller.SaveForeachExecuteSQLPackage(this.GetPackageValues());
+                this._oldPackageName = this.txtPackageName.Text;
                 if (this._isNew)
                 {
                     this._isNew = false;
@@ -136,6 +137,7 @@ namespace ELTSnapDeveloper
                 PackageController controller = new PackageController();
                 // Same save-then-preview sequence as the foreach Evaluate button.
                 controller.SaveForeachExecuteSQLPackage(this.GetPackageValues());
+                this._oldPackageName = this.txtPackageName.Text;
                 if (this._isNew)
                 {
                     this._isNew = false;
@@ -158,16 +160,20 @@ namespace ELTSnapDeveloper
             PackageController controller = new PackageController();
             // History is looked up by the current package name and the foreach pattern, so an
             // unsaved name returns no entries.
-            frmQueryHistory history = new frmQueryHistory(controller.GetQueryHistory(this.txtPackageName.Text, QueryHistoryPattern.Foreach_Execute_SQL_Foreach, this._projectID));
-            history.ShowDialog();
+            using (frmQueryHistory history = new frmQueryHistory(controller.GetQueryHistory(this.txtPackageName.Text, QueryHistoryPattern.Foreach_Execute_SQL_Foreach, this._projectID)))
+            {
+                history.ShowDialog();
+            }
         }
 
         private void btnHistory_Click(object sender, EventArgs e)
         {
             PackageController controller = new PackageController();
             // Same lookup with the source-query pattern.
-            frmQueryHistory history = new frmQueryHistory(controller.GetQueryHistory(this.txtPackageName.Text, QueryHistoryPattern.Foreach_Execute_SQL_Source, this._projectID));
-            history.ShowDialog();
+            using (frmQueryHistory history = new frmQueryHistory(controller.GetQueryHistory(this.txtPackageName.Text, QueryHistoryPattern.Foreach_Execute_SQL_Source, this._projectID)))
+            {
+                history.ShowDialog();
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -199,12 +205,15 @@ namespace ELTSnapDeveloper
             // Saves before running so the run uses what is on screen. Unlike the Evaluate handlers
             // there is no try/catch, so a save failure propagates out of the click.
             controller.SaveForeachExecuteSQLPackage(this.GetPackageValues());
+            this._oldPackageName = this.txtPackageName.Text;
             using (frmRunConfirmationForm form = new frmRunConfirmationForm("Are you sure you want to run the selected package?", this._projectID, this._environmentName, false))
             {
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    frmRunPackage package = new frmRunPackage(this._serverName, this._databaseName, this._projectName, this._environmentName, this.txtPackageName.Text);
-                    package.ShowDialog();
+                    using (frmRunPackage package = new frmRunPackage(this._serverName, this._databaseName, this._projectName, this._environmentName, this.txtPackageName.Text))
+                    {
+                        package.ShowDialog();
+                    }
                 }
             }
         }
@@ -228,13 +237,13 @@ namespace ELTSnapDeveloper
             base.DialogResult = DialogResult.Ignore;
             // More than one dependency row sends the delete through the warning dialog, which
             // lists dependents. Otherwise a plain Yes/No is enough.
-            if (controller.ShowPackageDependencies(this.txtPackageName.Text).Tables[0].Rows.Count > 1)
+            if (controller.ShowPackageDependencies(this._oldPackageName).Tables[0].Rows.Count > 1)
             {
-                using (frmWarningConnection connection = new frmWarningConnection("Are you sure you want to delete selected package?", this.txtPackageName.Text, ArgumentTypeEnum.Package, null))
+                using (frmWarningConnection connection = new frmWarningConnection("Are you sure you want to delete selected package?", this._oldPackageName, ArgumentTypeEnum.Package, null))
                 {
                     if (connection.ShowDialog() == DialogResult.OK)
                     {
-                        controller.DeleteForeachExecuteSQLPackage(this.txtPackageName.Text);
+                        controller.DeleteForeachExecuteSQLPackage(this._oldPackageName);
                         base.DialogResult = DialogResult.OK;
                     }
                     // Returns so the plain confirmation below is not shown a second time.
@@ -243,7 +252,7 @@ namespace ELTSnapDeveloper
             }
             if (MessageBox.Show("Are you sure you want to delete selected package?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                controller.DeleteForeachExecuteSQLPackage(this.txtPackageName.Text);
+                controller.DeleteForeachExecuteSQLPackage(this._oldPackageName);
                 base.DialogResult = DialogResult.OK;
             }
         }
@@ -253,9 +262,9 @@ namespace ELTSnapDeveloper
             PackageController controller = new PackageController();
             base.DialogResult = DialogResult.Ignore;
             // New packages skip the dependency check because nothing can reference them yet.
-            if (!this._isNew && (controller.ShowPackageDependencies(this.txtPackageName.Text).Tables[0].Rows.Count > 1))
+            if (!this._isNew && (controller.ShowPackageDependencies(this._oldPackageName).Tables[0].Rows.Count > 1))
             {
-                using (frmWarningConnection connection = new frmWarningConnection("Are you sure you want to save changes for selected package?", this.txtPackageName.Text, ArgumentTypeEnum.Package, null))
+                using (frmWarningConnection connection = new frmWarningConnection("Are you sure you want to save changes for selected package?", this._oldPackageName, ArgumentTypeEnum.Package, null))
                 {
                     if (connection.ShowDialog() == DialogResult.OK)
                     {
@@ -276,8 +285,10 @@ namespace ELTSnapDeveloper
             // Built from the current text box value, which may differ from the saved package name.
             string runtimeCommand = string.Format("{4} -server \"{0}\" -database \"{1}\" -project \"{2}\" -packages \"{3}\"", new object[] { this._serverName, this._databaseName, this._projectName, this.txtPackageName.Text, this._runtimeName });
             base.DialogResult = DialogResult.Ignore;
-            frmCommand command = new frmCommand(runtimeCommand, this._projectID, this._environmentName);
-            command.ShowDialog();
+            using (frmCommand command = new frmCommand(runtimeCommand, this._projectID, this._environmentName))
+            {
+                command.ShowDialog();
+            }
         }
 
         private void cbForeachConnection_SelectionChangeCommitted(object sender, EventArgs e)
@@ -329,8 +340,13 @@ namespace ELTSnapDeveloper
         private void lbParameters_MouseDown(object sender, MouseEventArgs e)
         {
             // Drags the parameter_reference_ads value, not the displayed name, so the reference
-            // text is what lands in the query.
-            this.lbParameters.DoDragDrop(lbParameters.SelectedValue, DragDropEffects.Copy);
+            // text is what lands in the query. The item under the mouse is selected first; a
+            // click below the last item gives -1, and then no drag starts.
+            this.lbParameters.SelectedIndex = this.lbParameters.IndexFromPoint(e.X, e.Y);
+            if (this.lbParameters.SelectedIndex != -1)
+            {
+                this.lbParameters.DoDragDrop(lbParameters.SelectedValue, DragDropEffects.Copy);
+            }
         }
 
         private void txtQuery_DragDrop(object sender, DragEventArgs e)

@@ -45,6 +45,8 @@ namespace ELTSnapDeveloper.Tests
                 }, () => Support.Click(grid, "btnClone"));
                 Assert.Equal(new object[] { name, name + "c" }, Support.Column(grid, "dgData", 0).OrderBy(n => n).ToArray());
                 Assert.Equal("in env", new ParameterController().GetParameterValue("@[$Project::" + parameter + "]", name + "c"));
+                // Asked for by Project, the dependencies are the projects that use the environment.
+                Assert.Single(environments.ShowEnvironmentDependencies(name + "c", ArgumentTypeEnum.Project).Tables[0].Rows);
 
                 Support.Select(grid, "dgData", 0, name + "c");
                 Support.WhenShown<frmWarningConnection>(w =>

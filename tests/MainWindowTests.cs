@@ -138,7 +138,9 @@ namespace ELTSnapDeveloper.Tests
                 var inProject = Support.Find<ListBox>(main, "lbProjectData");
                 var available = Support.Find<ListBox>(main, "lbAvailableData");
                 inProject.SelectedIndex = 0;
-                var item = available.GetItemRectangle(Array.IndexOf(Items(available), "Out" + tag));
+                int index = Array.IndexOf(Items(available), "Out" + tag);
+                available.TopIndex = index;
+                var item = available.GetItemRectangle(index);
                 Support.Raise(available, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, item.X + 2, item.Y + 2, 0));
                 Support.WhenShown<frmWarningConnection>(f => Assert.Equal("Show Dependencies for 'Out" + tag + "'", Support.Find<Label>(f, "lblMessage").Text),
                     () => Member<ToolStripMenuItem>(main, "showDependenciesToolStripMenuItem").PerformClick());
@@ -245,6 +247,9 @@ namespace ELTSnapDeveloper.Tests
                 Support.WhenShown<frmRunConfirmationForm>(f => { }, () => Member<ToolStripMenuItem>(main, "runToolStripMenuItem").PerformClick());
                 inProject.SelectedIndex = 0;
                 Support.WhenShown<frmWarningConnection>(f => Assert.Single(Support.Column(f, "dgProjects", 0)), () => Member<ToolStripMenuItem>(main, "showDependenciesToolStripMenuItem1").PerformClick());
+                // With packages selected, the runtime command runs just those.
+                inProject.SelectedIndex = 0;
+                Support.WhenShown<frmCommand>(f => Assert.EndsWith("-packages \"Execute SQL - " + name + "\"", Support.Find<TextBox>(f, "txtCommand").Text), () => Support.Click(main, "btnRuntimeCommand"));
                 Support.WhenShown<frmPackages>(f => { }, () => Member<ToolStripMenuItem>(main, "addToolStripMenuItem").PerformClick());
 
                 foreach (var (view, window) in new[] { ("oleDbConnections", typeof(frmDgOleDbConnection)), ("SMTPConnections", typeof(frmDgSmtpConnection)), ("parameters", typeof(frmDgParameter)), ("environments", typeof(frmDgEnvironments)) })

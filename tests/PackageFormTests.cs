@@ -33,6 +33,18 @@ namespace ELTSnapDeveloper.Tests
             }
         }
 
+        /// <summary>Evaluates from the editor, which saves the package first; closes what that shows.</summary>
+        static void Evaluate(Form editor) =>
+            Support.CloseWindows("Information", () => Support.CloseWindows("Evaluate Expression", () => Support.Click(editor, "btnEvaluateExp")));
+
+        /// <summary>Clears the query box, then types the query again: Evaluate is offered again.</summary>
+        static void RetypeQuery(Form editor, string box, string query)
+        {
+            Support.Type(editor, box, "");
+            Support.Type(editor, box, query);
+            Assert.True(Support.Find<Button>(editor, "btnEvaluateExp").Enabled);
+        }
+
         /// <summary>Clones a package from its editor and deletes the clone from the clone's own editor.</summary>
         void CloneAndDelete(Form editor, string qualifier, string cloneName, Func<string, Form> open)
         {
@@ -57,19 +69,23 @@ namespace ELTSnapDeveloper.Tests
             string q = Support.Unique("q");
             Add<frmPackageExecuteSQL>("Execute SQL", editor =>
             {
-                Support.Type(editor, "txtPackageQualifier", q);
+                Support.Type(editor, "txtPackageQualifier", q + "e");
                 Support.Pick(editor, "cbSourceConnection", c => c == _connection);
                 Support.Type(editor, "txtSourceQuery", "SELECT 1");
+                // Evaluate saves the new package; Save under another qualifier then renames it.
+                Evaluate(editor);
+                Support.Type(editor, "txtPackageQualifier", q);
                 Support.Click(editor, "btnSave");
             });
             string name = "Execute SQL - " + q;
+            Assert.Equal(new[] { name }, InProject());
             Assert.Equal(("SELECT 1", _connection), (_packages.GetSelectedExecuteSQLPackage(name).Query, _packages.GetSelectedExecuteSQLPackage(name).Connection));
 
             Func<string, Form> open = n => new frmPackageExecuteSQL(new ExecuteSQLPackageModel { PackageName = n, ProjectId = _project, ProjectName = "Project", ServerName = "srv", DatabaseName = "elt" });
             using (var editor = open(name))
             {
                 editor.Show();
-                Support.Type(editor, "txtSourceQuery", "SELECT 2");
+                RetypeQuery(editor, "txtSourceQuery", "SELECT 2");
                 Support.Click(editor, "btnSave");
                 Assert.Equal("SELECT 2", _packages.GetSelectedExecuteSQLPackage(name).Query);
                 CloneAndDelete(editor, q + "c", "Execute SQL - " + q + "c", open);
@@ -102,6 +118,23 @@ namespace ELTSnapDeveloper.Tests
             }
         }
 
+        [Fact]
+        public void AnExecuteSqlPackageOfTwoProjectsIsSavedAndDeletedUnderItsStoredName()
+        {
+            string name = "Execute SQL - " + Support.Unique("q");
+            _packages.SaveExecuteSQLPackage(new ExecuteSQLPackageModel { PackageName = name, OldPackageName = name, PackageQualifier = name.Substring(14), Connection = _connection, Query = "SELECT 0", ProjectId = _project });
+            new ProjectController().Move(new ProjectController().SaveProject(new ProjectModel { ProjectName = Support.Unique("Project"), TemplateGroup = "Framework Logging" }), ArgumentTypeEnum.Package, ArgumentDirectionEnum.In_Project, name);
+            using (var editor = new frmPackageExecuteSQL(new ExecuteSQLPackageModel { PackageName = name, ProjectId = _project, ProjectName = "Project", ServerName = "srv", DatabaseName = "elt" }))
+            {
+                editor.Show();
+                Support.Type(editor, "txtPackageQualifier", name.Substring(14) + "r");
+                // The other project's use of the stored package is shown before a renaming save.
+                Support.WhenShown<frmWarningConnection>(w => Assert.Equal(2, Support.Column(w, "dgProjects", 0).Length), () => Support.Click(editor, "btnSave"));
+                Support.WhenShown<frmWarningConnection>(w => Support.Click(w, "btnOk"), () => Support.Click(editor, "btnDelete"));
+            }
+            Assert.Null(_packages.GetSelectedExecuteSQLPackage(name).PackageName);
+        }
+
         static void Set(Form form, string name, string text) => form.Controls.Find(name, true).Single().Text = text;
 
         [Fact]
@@ -110,21 +143,24 @@ namespace ELTSnapDeveloper.Tests
             string q = Support.Unique("q");
             Add<frmPackageDataFlow>("Data Flow", editor =>
             {
-                Support.Type(editor, "txtPackageQualifier", q);
+                Support.Type(editor, "txtPackageQualifier", q + "e");
                 Support.Pick(editor, "cbSourceConnection", c => c == _connection);
                 Support.Type(editor, "txtSourceQuery", "SELECT 1");
                 Support.Pick(editor, "cboDestinationConnection", c => c == _connection);
                 Set(editor, "cbSchema", "dbo");
                 Set(editor, "cbTable", "Orders");
+                Evaluate(editor);
+                Support.Type(editor, "txtPackageQualifier", q);
                 Support.Click(editor, "btnSave");
             });
             string name = "Data Flow - " + q + " - dbo.Orders";
+            Assert.Equal(new[] { name }, InProject());
             Assert.Equal(("SELECT 1", _connection), (_packages.GetSelectedDataFlowPackage(name).Query, _packages.GetSelectedDataFlowPackage(name).DestinationConnection));
             Func<string, Form> open = n => new frmPackageDataFlow(new PackageModel { PackageName = n, ProjectID = _project, ProjectName = "Project", ServerName = "srv", DatabaseName = "elt" });
             using (var editor = open(name))
             {
                 editor.Show();
-                Support.Type(editor, "txtSourceQuery", "SELECT 2");
+                RetypeQuery(editor, "txtSourceQuery", "SELECT 2");
                 Support.Click(editor, "btnSave");
                 Assert.Equal("SELECT 2", _packages.GetSelectedDataFlowPackage(name).Query);
                 CloneAndDelete(editor, q + "c", "Data Flow - " + q + "c - dbo.Orders", open);
@@ -137,7 +173,7 @@ namespace ELTSnapDeveloper.Tests
             string q = Support.Unique("q");
             Add<frmPackageForeachDataFlow>("Foreach Data Flow", editor =>
             {
-                Support.Type(editor, "txtPackageQualifier", q);
+                Support.Type(editor, "txtPackageQualifier", q + "e");
                 Support.Pick(editor, "cbForEachConnection", c => c == _connection);
                 Support.Type(editor, "txtForeachQueryExpression", "SELECT name FROM t");
                 Support.Pick(editor, "cbSourceConnection", c => c == _connection);
@@ -145,9 +181,12 @@ namespace ELTSnapDeveloper.Tests
                 Support.Pick(editor, "cbDestinationConnection", c => c == _connection);
                 Set(editor, "cbDestinationSchema", "dbo");
                 Set(editor, "cbDestinationTable", "Orders");
+                Evaluate(editor);
+                Support.Type(editor, "txtPackageQualifier", q);
                 Support.Click(editor, "btnSave");
             });
             string name = "Foreach Data Flow - " + q + " - Orders";
+            Assert.Equal(new[] { name }, InProject());
             Assert.Equal("SELECT name FROM t", _packages.GetSelectedForeachDataFlowPackage(name).ForeachQuery);
             Func<string, Form> open = n => new frmPackageForeachDataFlow(new PackageModel { PackageName = n, ProjectID = _project, ProjectName = "Project", ServerName = "srv", DatabaseName = "elt" });
             using (var editor = open(name))

@@ -62,6 +62,13 @@ namespace ELTSnapDeveloper.Tests
                 Assert.Contains("Packages: all packages of the project", output);
                 Assert.Contains("Project: Sales - run of the project requested.", output);
             }
+            // A command that writes much to standard error before it ends its output still ends.
+            using (var command = new frmCommand("sh -c \"seq 20000 >&2; echo Project: done\"", project, environment))
+            {
+                command.Show();
+                Support.Click(command, "btnRun");
+                Assert.EndsWith("20000\nProject: done\n", OutputOf(command));
+            }
             // Without an environment the parameter keeps its own value.
             using (var confirm = new frmRunConfirmationForm("Run?", project, "", true))
             {
@@ -151,8 +158,8 @@ namespace ELTSnapDeveloper.Tests
                 }
             }
             Assert.Equal(ids[0], ids[1]);
-            var steps = Support.Query($"SELECT [step_id], [executable], [parameters] FROM [dbo].[job_step] WHERE [job_id] = {ids[0]} ORDER BY [step_id]").Tables[0].Rows;
-            Assert.Equal(("runtime/Runtime.exe", "-server \"srv\" -packages \"p1\""), (steps[1][1], steps[1][2]));
+            var steps = Support.Query($"SELECT [step_id], [executable], [parameters], [run_in_directory] FROM [dbo].[job_step] WHERE [job_id] = {ids[0]} ORDER BY [step_id]").Tables[0].Rows;
+            Assert.Equal(("runtime/Runtime.exe", "-server \"srv\" -packages \"p1\"", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "runtime")), (steps[1][1], steps[1][2], steps[1][3]));
         }
     }
 }

@@ -46,28 +46,30 @@ namespace ELTSnapDeveloper.Controller
             try
             {
                 string force = forceLogin ? "Y" : "N";
-                Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create());
-                runspace.Open();
-                RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
-                runSpaceInvoker.Invoke(_executionPolicy);
-                Pipeline pipeline = runspace.CreatePipeline();
-                var myCommand = new Command(_loginScript);
-                var login = new CommandParameter("login", force);
-                myCommand.Parameters.Add(login);
-                pipeline.Commands.Add(myCommand);
-                pipeline.Invoke();
-
-                // The login script must set both $exceptionMessage and $exception, or GetValue
-                // returns null and the call throws into the catch below.
-                string exceptionMessage = runspace.SessionStateProxy.PSVariable.GetValue("exceptionMessage").ToString();
-
-                // The literal "OK" means success; any other text is shown to the user as it is.
-                if (exceptionMessage != "OK")
+                using (Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create()))
                 {
-                    MessageBox.Show(exceptionMessage, "PowerShell Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                    runspace.Open();
+                    RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
+                    runSpaceInvoker.Invoke(_executionPolicy);
+                    Pipeline pipeline = runspace.CreatePipeline();
+                    var myCommand = new Command(_loginScript);
+                    var login = new CommandParameter("login", force);
+                    myCommand.Parameters.Add(login);
+                    pipeline.Commands.Add(myCommand);
+                    pipeline.Invoke();
 
-                return !(bool)runspace.SessionStateProxy.PSVariable.GetValue("exception");
+                    // The login script must set both $exceptionMessage and $exception, or GetValue
+                    // returns null and the call throws into the catch below.
+                    string exceptionMessage = runspace.SessionStateProxy.PSVariable.GetValue("exceptionMessage").ToString();
+
+                    // The literal "OK" means success; any other text is shown to the user as it is.
+                    if (exceptionMessage != "OK")
+                    {
+                        MessageBox.Show(exceptionMessage, "PowerShell Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+
+                    return !(bool)runspace.SessionStateProxy.PSVariable.GetValue("exception");
+                }
             }
             catch (Exception ex)
             {
@@ -95,33 +97,34 @@ namespace ELTSnapDeveloper.Controller
 
                 // A new runspace is opened for each call, so sign-in state reaches this script
                 // only through whatever the login script stores outside the runspace.
-                Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create());
-                runspace.Open();
-                RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
-                runSpaceInvoker.Invoke(_executionPolicy);
-                Pipeline pipeline = runspace.CreatePipeline();
-
-                var myCommand = new Command(_getAllKeyVaultsScript);
-                // The policy command is added to the pipeline as well as being invoked beforehand,
-                // so it runs twice.
-                pipeline.Commands.AddScript(_executionPolicy);              
-                pipeline.Commands.Add(myCommand);
-                pipeline.Invoke();
-
-                if ((bool)runspace.SessionStateProxy.PSVariable.GetValue("exception"))
+                using (Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create()))
                 {
-                    return null;
-                }
+                    runspace.Open();
+                    RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
+                    runSpaceInvoker.Invoke(_executionPolicy);
+                    Pipeline pipeline = runspace.CreatePipeline();
 
-                // The script must leave $all_key_vault_names as an array; a single name stored as
-                // a scalar fails the cast.
-                object[] keyVaultNames = (object[])runspace.SessionStateProxy.PSVariable.GetValue("all_key_vault_names");
+                    var myCommand = new Command(_getAllKeyVaultsScript);
+                    // The policy command is added to the pipeline as well as being invoked beforehand,
+                    // so it runs twice.
+                    pipeline.Commands.AddScript(_executionPolicy);              
+                    pipeline.Commands.Add(myCommand);
+                    pipeline.Invoke();
 
-                for (int i = 0; i < keyVaultNames.Length; i++)
-                {
-                    names.Add(keyVaultNames[i].ToString());
+                    if ((bool)runspace.SessionStateProxy.PSVariable.GetValue("exception"))
+                    {
+                        return null;
+                    }
+
+                    // The script must leave $all_key_vault_names as an array; a single name stored as
+                    // a scalar fails the cast.
+                    object[] keyVaultNames = (object[])runspace.SessionStateProxy.PSVariable.GetValue("all_key_vault_names");
+
+                    for (int i = 0; i < keyVaultNames.Length; i++)
+                    {
+                        names.Add(keyVaultNames[i].ToString());
+                    }
                 }
- 
             }
             catch (Exception ex)
             {
@@ -146,32 +149,33 @@ namespace ELTSnapDeveloper.Controller
             {
                 this.Login(false);
 
-                Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create());
-                runspace.Open();
-                RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
-                runSpaceInvoker.Invoke(_executionPolicy);
-                Pipeline pipeline = runspace.CreatePipeline();
-
-                var myCommand = new Command(_getAllSecretsScript);
-                var vaultNameParameter = new CommandParameter("vault_name", vaultName);
-                myCommand.Parameters.Add(vaultNameParameter);
-                pipeline.Commands.AddScript(_executionPolicy);
-                pipeline.Commands.Add(myCommand);
-                pipeline.Invoke();
-
-                if ((bool)runspace.SessionStateProxy.PSVariable.GetValue("exception"))
+                using (Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create()))
                 {
-                    return null;
+                    runspace.Open();
+                    RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
+                    runSpaceInvoker.Invoke(_executionPolicy);
+                    Pipeline pipeline = runspace.CreatePipeline();
+
+                    var myCommand = new Command(_getAllSecretsScript);
+                    var vaultNameParameter = new CommandParameter("vault_name", vaultName);
+                    myCommand.Parameters.Add(vaultNameParameter);
+                    pipeline.Commands.AddScript(_executionPolicy);
+                    pipeline.Commands.Add(myCommand);
+                    pipeline.Invoke();
+
+                    if ((bool)runspace.SessionStateProxy.PSVariable.GetValue("exception"))
+                    {
+                        return null;
+                    }
+
+                    // Expects $all_secret_names as an object array with one entry per secret name.
+                    object[] secretNames = (object[])runspace.SessionStateProxy.PSVariable.GetValue("all_secret_names");
+
+                    for (int i = 0; i < secretNames.Length; i++)
+                    {
+                        names.Add(secretNames[i].ToString());
+                    }
                 }
-
-                // Expects $all_secret_names as an object array with one entry per secret name.
-                object[] secretNames = (object[])runspace.SessionStateProxy.PSVariable.GetValue("all_secret_names");
-
-                for (int i = 0; i < secretNames.Length; i++)
-                {
-                    names.Add(secretNames[i].ToString());
-                }
-
             }
             catch (Exception ex)
             {
@@ -194,28 +198,30 @@ namespace ELTSnapDeveloper.Controller
             {
                 this.Login(false);
 
-                Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create());
-                runspace.Open();
-                RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
-                runSpaceInvoker.Invoke(_executionPolicy);
-                Pipeline pipeline = runspace.CreatePipeline();
-
-                var myCommand = new Command(_getSecretValueScript);
-                var vaultNameParameter = new CommandParameter("vault_name", vaultName);
-                var secretNameParameter = new CommandParameter("secret_name", secretName);
-                myCommand.Parameters.Add(vaultNameParameter);
-                myCommand.Parameters.Add(secretNameParameter);
-                pipeline.Commands.AddScript(_executionPolicy);
-                pipeline.Commands.Add(myCommand);
-                pipeline.Invoke();
-
-                if ((bool)runspace.SessionStateProxy.PSVariable.GetValue("exception"))
+                using (Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create()))
                 {
-                    return null;
-                }
+                    runspace.Open();
+                    RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
+                    runSpaceInvoker.Invoke(_executionPolicy);
+                    Pipeline pipeline = runspace.CreatePipeline();
 
-                // Throws into the catch if the script does not set $secret_value.
-                return runspace.SessionStateProxy.PSVariable.GetValue("secret_value").ToString();
+                    var myCommand = new Command(_getSecretValueScript);
+                    var vaultNameParameter = new CommandParameter("vault_name", vaultName);
+                    var secretNameParameter = new CommandParameter("secret_name", secretName);
+                    myCommand.Parameters.Add(vaultNameParameter);
+                    myCommand.Parameters.Add(secretNameParameter);
+                    pipeline.Commands.AddScript(_executionPolicy);
+                    pipeline.Commands.Add(myCommand);
+                    pipeline.Invoke();
+
+                    if ((bool)runspace.SessionStateProxy.PSVariable.GetValue("exception"))
+                    {
+                        return null;
+                    }
+
+                    // Throws into the catch if the script does not set $secret_value.
+                    return runspace.SessionStateProxy.PSVariable.GetValue("secret_value").ToString();
+                }
             }
             catch (Exception ex)
             {
@@ -237,26 +243,28 @@ namespace ELTSnapDeveloper.Controller
             {
                 this.Login(false);
 
-                Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create());
-                runspace.Open();
-                RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
-                runSpaceInvoker.Invoke(_executionPolicy);
-                Pipeline pipeline = runspace.CreatePipeline();
+                using (Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create()))
+                {
+                    runspace.Open();
+                    RunspaceInvoke runSpaceInvoker = new RunspaceInvoke(runspace);
+                    runSpaceInvoker.Invoke(_executionPolicy);
+                    Pipeline pipeline = runspace.CreatePipeline();
 
-                var myCommand = new Command(_addSecretScript);
-                var vaultNameParameter = new CommandParameter("vault_name", vaultName);
-                var secretNameParameter = new CommandParameter("secret_name", secretName);
-                var secretValueParameter = new CommandParameter("secret_value", secretValue);
-                var contentTypeParameter = new CommandParameter("content_type", contentType);
-                myCommand.Parameters.Add(vaultNameParameter);
-                myCommand.Parameters.Add(secretNameParameter);
-                myCommand.Parameters.Add(secretValueParameter);
-                myCommand.Parameters.Add(contentTypeParameter);
-                pipeline.Commands.AddScript(_executionPolicy);
-                pipeline.Commands.Add(myCommand);
-                pipeline.Invoke();
+                    var myCommand = new Command(_addSecretScript);
+                    var vaultNameParameter = new CommandParameter("vault_name", vaultName);
+                    var secretNameParameter = new CommandParameter("secret_name", secretName);
+                    var secretValueParameter = new CommandParameter("secret_value", secretValue);
+                    var contentTypeParameter = new CommandParameter("content_type", contentType);
+                    myCommand.Parameters.Add(vaultNameParameter);
+                    myCommand.Parameters.Add(secretNameParameter);
+                    myCommand.Parameters.Add(secretValueParameter);
+                    myCommand.Parameters.Add(contentTypeParameter);
+                    pipeline.Commands.AddScript(_executionPolicy);
+                    pipeline.Commands.Add(myCommand);
+                    pipeline.Invoke();
 
-                return !(bool)runspace.SessionStateProxy.PSVariable.GetValue("exception");
+                    return !(bool)runspace.SessionStateProxy.PSVariable.GetValue("exception");
+                }
             }
             catch (Exception ex)
             {

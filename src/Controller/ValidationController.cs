@@ -202,8 +202,8 @@ namespace ELTSnapDeveloper.Controller
             }
             else
             {
+                _label.Text = "";
                 _validControl[controlNumber] = true;
-                // The success branch does not clear the label, so an earlier message stays shown.
                 textBox.BackColor = System.Drawing.Color.White;
             }
 
@@ -223,6 +223,7 @@ namespace ELTSnapDeveloper.Controller
             }
             else
             {
+                _label.Text = "";
                 _validControl[controlNumber] = true;
                 textBox.BackColor = System.Drawing.Color.White;
             }
@@ -246,6 +247,7 @@ namespace ELTSnapDeveloper.Controller
             }
             else
             {
+                _label.Text = "";
                 _validControl[controlNumber] = true;
                 textBox.BackColor = System.Drawing.Color.White;
             }
@@ -305,6 +307,7 @@ namespace ELTSnapDeveloper.Controller
             }
             else
             {
+                _label.Text = "";
                 _validControl[controlNumber] = true;
                 textBox.BackColor = System.Drawing.Color.White;
             }
@@ -327,6 +330,7 @@ namespace ELTSnapDeveloper.Controller
             }
             else
             {
+                _label.Text = "";
                 _validControl[controlNumber] = true;
                 textBox.BackColor = System.Drawing.Color.White;
             }

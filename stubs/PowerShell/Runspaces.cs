@@ -36,7 +36,7 @@ namespace System.Management.Automation.Runspaces
         public PSVariableIntrinsics PSVariable { get; } = new PSVariableIntrinsics();
     }
 
-    public class Runspace
+    public class Runspace : IDisposable
     {
         /// <summary>Scripts run in this runspace outside a pipeline; pwsh runs them ahead of the next one.</summary>
         internal List<string> History = new List<string>();
@@ -46,6 +46,9 @@ namespace System.Management.Automation.Runspaces
         public void Open() { }
 
         public Pipeline CreatePipeline() => new Pipeline(this);
+
+        /// <summary>Each pipeline's pwsh has ended by then, so nothing is left to release.</summary>
+        public void Dispose() { }
     }
 
     public class RunspaceInvoke
