@@ -155,7 +155,7 @@ namespace ELTSnapDeveloper
 		{
 			using (frmCloneConnection cloneForm = new frmCloneConnection(txtConnectionName.Text, "OleDB", _projectID))
 			{
-			    cloneForm.ShowDialog();
+				cloneForm.ShowDialog();
 			}
 		}
 		private void ButtonSecretServer_Click(object sender, EventArgs e)
