@@ -194,7 +194,8 @@ namespace ELTSnapDeveloper
         {
             PackageController package = new PackageController();
             package.SaveExecuteSQLPackage(GetPackageValues());
-            // Later saves find the package under the name it is now stored by.
+            // Later saves find the package under the name it is now stored by, so a second save
+            // updates the same record instead of treating it as a rename.
             _oldPackageName = txtPackageName.Text;
         }
 
@@ -219,9 +220,6 @@ namespace ELTSnapDeveloper
             {
                 DialogResult = DialogResult.Ignore;
                 SaveData();
-                // The name is captured after saving so the second SaveData below updates the same
-                // record instead of treating it as a rename.
-                _oldPackageName = txtPackageName.Text;
                 var package = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
                 using (frmQueryConfigDimTableMerge frm = new frmQueryConfigDimTableMerge(package))
                 {
@@ -252,7 +250,6 @@ namespace ELTSnapDeveloper
             {
                 DialogResult = DialogResult.Ignore;
                 SaveData();
-                _oldPackageName = txtPackageName.Text;
                 var package = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
                 using (frmQueryConfigFactTablePartition frm = new frmQueryConfigFactTablePartition(package))
                 {
@@ -279,7 +276,6 @@ namespace ELTSnapDeveloper
             {
                 DialogResult = DialogResult.Ignore;
                 SaveData();
-                _oldPackageName = txtPackageName.Text;
                 var package = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
                 using (frmQueryConfigFactTableMerge frm = new frmQueryConfigFactTableMerge(package))
                 {
@@ -306,7 +302,6 @@ namespace ELTSnapDeveloper
             {
                 DialogResult = DialogResult.Ignore;
                 SaveData();
-                _oldPackageName = txtPackageName.Text;
                 var package = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
                 using (frmQueryConfigFactTableSwitch frm = new frmQueryConfigFactTableSwitch(package))
                 {

@@ -33,9 +33,12 @@ namespace ELTSnapDeveloper.Tests
             }
         }
 
-        /// <summary>Evaluates from the editor, which saves the package first; closes what that shows.</summary>
-        static void Evaluate(Form editor) =>
-            Support.CloseWindows("Information", () => Support.CloseWindows("Evaluate Expression", () => Support.Click(editor, "btnEvaluateExp")));
+        /// <summary>
+        /// Evaluates from the editor, which saves the package first; closes what that shows and
+        /// returns how many saves were reported.
+        /// </summary>
+        static int Evaluate(Form editor, string button = "btnEvaluateExp") =>
+            Support.CloseWindows("Information", () => Support.CloseWindows("Evaluate Expression", () => Support.Click(editor, button)));
 
         /// <summary>Clears the query box, then types the query again: Evaluate is offered again.</summary>
         static void RetypeQuery(Form editor, string box, string query)
@@ -231,7 +234,7 @@ namespace ELTSnapDeveloper.Tests
                 Assert.Contains("The package name is already taken.", another.Controls.Find("statusStrip1", true).Cast<StatusStrip>().Select(s => s.Items[0].Text));
                 // Evaluate saves first, so with the taken name it saves nothing.
                 Support.Type(another, "txtForeachQuery", "SELECT other FROM t");
-                Assert.Equal(0, Support.CloseWindows("Information", () => Support.CloseWindows("Evaluate Expression", () => Support.Click(another, "btnEvaluateForeachExp"))));
+                Assert.Equal(0, Evaluate(another, "btnEvaluateForeachExp"));
                 var stored = _packages.GetSelecteForeachExecuteSQLPackage(name);
                 Assert.Equal(("SELECT name FROM t", _connection), (stored.ForeachQuery, stored.ForeachConnection));
             }
