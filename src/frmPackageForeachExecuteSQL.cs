@@ -111,7 +111,7 @@ namespace ELTSnapDeveloper
                 MessageBox.Show("The package has been saved!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // The "/c" prefix and the empty -environment argument are sent only to the
                 // preview. The runtime command string omits both.
-                using (frmEvaluateExpressionPreview preview = new frmEvaluateExpressionPreview(string.Format("/c {4} -server \"{0}\" -database \"{1}\" -project \"{2}\" -environment \"\" -packages \"{3}\" -evaluate \"Y\"", new object[] { this._serverName, this._databaseName, this._projectName, this.txtPackageName.Text, this._runtimeName })))
+                using (frmEvaluateExpressionPreview preview = new frmEvaluateExpressionPreview(string.Format("/c {4} -server \"{0}\" -database \"{1}\" -project \"{2}\" -environment \"\" -packages \"{3}\" -evaluate \"Y\"", this._serverName, this._databaseName, this._projectName, this.txtPackageName.Text, this._runtimeName)))
                 {
                     preview.ShowDialog();
                 }
@@ -143,7 +143,7 @@ namespace ELTSnapDeveloper
                     this._isNew = false;
                 }
                 MessageBox.Show("The package has been saved!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                using (frmEvaluateExpressionPreview preview = new frmEvaluateExpressionPreview(string.Format("/c {4} -server \"{0}\" -database \"{1}\" -project \"{2}\" -environment \"\" -packages \"{3}\" -evaluate \"Y\"", new object[] { this._serverName, this._databaseName, this._projectName, this.txtPackageName.Text, this._runtimeName })))
+                using (frmEvaluateExpressionPreview preview = new frmEvaluateExpressionPreview(string.Format("/c {4} -server \"{0}\" -database \"{1}\" -project \"{2}\" -environment \"\" -packages \"{3}\" -evaluate \"Y\"", this._serverName, this._databaseName, this._projectName, this.txtPackageName.Text, this._runtimeName)))
                 {
                     preview.ShowDialog();
                 }
@@ -283,7 +283,7 @@ namespace ELTSnapDeveloper
         private void btnRuntimeCommand_Click(object sender, EventArgs e)
         {
             // Built from the current text box value, which may differ from the saved package name.
-            string runtimeCommand = string.Format("{4} -server \"{0}\" -database \"{1}\" -project \"{2}\" -packages \"{3}\"", new object[] { this._serverName, this._databaseName, this._projectName, this.txtPackageName.Text, this._runtimeName });
+            string runtimeCommand = string.Format("{4} -server \"{0}\" -database \"{1}\" -project \"{2}\" -packages \"{3}\"", this._serverName, this._databaseName, this._projectName, this.txtPackageName.Text, this._runtimeName);
             base.DialogResult = DialogResult.Ignore;
             using (frmCommand command = new frmCommand(runtimeCommand, this._projectID, this._environmentName))
             {
@@ -353,11 +353,11 @@ namespace ELTSnapDeveloper
         {
             // Inserts at the character under the mouse rather than at the caret. The empty
             // selection makes it an insert, not a replace.
-            string str = e.Data.GetData(DataFormats.Text).ToString();
+            string value = e.Data.GetData(DataFormats.Text).ToString();
             int startIndex = this.txtQuery.GetCharIndexFromPosition(this.txtQuery.PointToClient(System.Windows.Forms.Cursor.Position));
             this.txtQuery.SelectionStart = startIndex;
             this.txtQuery.SelectionLength = 0;
-            this.txtQuery.SelectedText = str;
+            this.txtQuery.SelectedText = value;
         }
 
         private void txtQuery_DragOver(object sender, DragEventArgs e)
@@ -385,11 +385,11 @@ namespace ELTSnapDeveloper
 
         private void txtForeachQuery_DragDrop(object sender, DragEventArgs e)
         {
-            string str = e.Data.GetData(DataFormats.Text).ToString();
+            string value = e.Data.GetData(DataFormats.Text).ToString();
             int startIndex = this.txtForeachQuery.GetCharIndexFromPosition(this.txtForeachQuery.PointToClient(System.Windows.Forms.Cursor.Position));
             this.txtForeachQuery.SelectionStart = startIndex;
             this.txtForeachQuery.SelectionLength = 0;
-            this.txtForeachQuery.SelectedText = str;
+            this.txtForeachQuery.SelectedText = value;
         }
 
         private void txtForeachQuery_DragOver(object sender, DragEventArgs e)
@@ -442,7 +442,7 @@ namespace ELTSnapDeveloper
 
         /// <summary>
         /// Builds the model from the screen. The queries are trimmed of leading and trailing white
-        /// space; an empty char array trims white space.
+        /// space.
         /// </summary>
         private PackageModel GetPackageValues()
         {
@@ -451,9 +451,9 @@ namespace ELTSnapDeveloper
                 PackageName = this.txtPackageName.Text,
                 PackageQualifier = this.txtPackageQualifier.Text,
                 ForeachConnection = this.cbForeachConnection.Text,
-                ForeachQuery = this.txtForeachQuery.Text.TrimEnd(new char[0]).TrimStart(new char[0]),
+                ForeachQuery = this.txtForeachQuery.Text.TrimEnd().TrimStart(),
                 SourceConnection = this.cbConnection.Text,
-                Query = this.txtQuery.Text.TrimEnd(new char[0]).TrimStart(new char[0]),
+                Query = this.txtQuery.Text.TrimEnd().TrimStart(),
                 ReturnRowCount = this.cbReturneRowCount.Checked,
                 OldPackageName = (this._oldPackageName == string.Empty) ? this.txtPackageName.Text : this._oldPackageName,
                 ProjectID = this._projectID
@@ -489,9 +489,7 @@ namespace ELTSnapDeveloper
                 this.txtPackageName.Text = package.PackageName;
                 this.txtPackageQualifier.Text = package.PackageQualifier;
                 this.cbForeachConnection.Text = package.ForeachConnection;
-                this.cbConnection.Text = package.SourceConnection == @"@[User::Item]"
-                    ? package.SourceConnection
-                    : package.SourceConnection;
+                this.cbConnection.Text = package.SourceConnection;
                 this.cbReturneRowCount.Checked = package.ReturnRowCount;
                 this.txtForeachQuery.Text = package.ForeachQuery;
                 this.txtQuery.Text = package.Query;
@@ -512,10 +510,10 @@ namespace ELTSnapDeveloper
             // The command entry is always first in both lists.
             this.cbForeachConnection.Items.Add("Add Data Connection");
             this.cbConnection.Items.Add("Add Data Connection");
-            foreach (object obj2 in controller.GetConnections(this._projectID))
+            foreach (object connection in controller.GetConnections(this._projectID))
             {
-                this.cbForeachConnection.Items.Add(obj2);
-                this.cbConnection.Items.Add(obj2);
+                this.cbForeachConnection.Items.Add(connection);
+                this.cbConnection.Items.Add(connection);
             }
 
             // "@[User::Item]" is offered only as a source connection, after the real ones, so the
@@ -532,8 +530,8 @@ namespace ELTSnapDeveloper
 
         /// <summary>
         /// Widens the window to show the parameters panel while a query box or list has focus, and
-        /// narrows it again on leave. 0x14f is 335 pixels of panel width. 40 and 24 are subtracted
-        /// from the height to leave room for the caption and the status strip.
+        /// narrows it again on leave. The panel is 335 pixels wide. 40 and statusStripSize are
+        /// subtracted from the height to leave room for the caption and the status strip.
         /// </summary>
         private void ChageFormLayout(bool isVisible)
         {
@@ -550,10 +548,10 @@ namespace ELTSnapDeveloper
                         this.panelDropDown.Visible = true;
                         // Example: at 1280 x 800 the panel is 335 x 736 at x = 945. The main panel
                         // gets 1280 - 345 = 935, leaving a 10 pixel gap between the two.
-                        this.panelDropDown.Size = new System.Drawing.Size(0x14f, height - 40 - 24);
-                        this.panelDropDown.Location = new System.Drawing.Point(width - 0x14f, 0);
+                        this.panelDropDown.Size = new System.Drawing.Size(335, height - 40 - statusStripSize);
+                        this.panelDropDown.Location = new System.Drawing.Point(width - 335, 0);
                         this.panelMainForm.Visible = true;
-                        this.panelMainForm.Size = new System.Drawing.Size(width - 0x159, height - 40 - 24);
+                        this.panelMainForm.Size = new System.Drawing.Size(width - 345, height - 40 - statusStripSize);
                         this.panelMainForm.Location = new System.Drawing.Point(0, 0);
                     }
                 }
@@ -562,7 +560,7 @@ namespace ELTSnapDeveloper
                     base.Size = new System.Drawing.Size(base.Size.Width, base.Size.Height);
                     this.panelDropDown.Visible = false;
                     this.panelMainForm.Visible = true;
-                    this.panelMainForm.Size = new System.Drawing.Size(base.Size.Width - 20, base.Size.Height - 40 - 24);
+                    this.panelMainForm.Size = new System.Drawing.Size(base.Size.Width - 20, base.Size.Height - 40 - statusStripSize);
                     this.panelMainForm.Location = new System.Drawing.Point(0, 0);
                 }
                 else
@@ -570,7 +568,7 @@ namespace ELTSnapDeveloper
                     base.Size = new System.Drawing.Size(base.Size.Width, base.Size.Height);
                     this.panelDropDown.Visible = false;
                     this.panelMainForm.Visible = true;
-                    this.panelMainForm.Size = new System.Drawing.Size(base.Size.Width - 20, base.Size.Height - 40 - 24);
+                    this.panelMainForm.Size = new System.Drawing.Size(base.Size.Width - 20, base.Size.Height - 40 - statusStripSize);
                     this.panelMainForm.Location = new System.Drawing.Point(0, 0);
                 }
             }
@@ -580,25 +578,25 @@ namespace ELTSnapDeveloper
                 // txtQuery to lbParameters) widen the form only once.
                 if (!this.panelDropDown.Visible)
                 {
-                    int num3 = base.Size.Width;
-                    int num4 = base.Size.Height;
+                    int width = base.Size.Width;
+                    int height = base.Size.Height;
                     // Example: at 692 x 547 the form becomes 1027 wide. The panel starts at the
                     // old right edge, x = 692.
-                    base.Size = new System.Drawing.Size(num3 + 0x14f, num4);
+                    base.Size = new System.Drawing.Size(width + 335, height);
                     this.panelDropDown.Visible = true;
-                    this.panelDropDown.Size = new System.Drawing.Size(0x14f, num4 - 40 - 24);
-                    this.panelDropDown.Location = new System.Drawing.Point(num3, 0);
+                    this.panelDropDown.Size = new System.Drawing.Size(335, height - 40 - statusStripSize);
+                    this.panelDropDown.Location = new System.Drawing.Point(width, 0);
                     this.panelMainForm.Visible = true;
-                    this.panelMainForm.Size = new System.Drawing.Size(num3 - 10, num4 - 40 - 24);
+                    this.panelMainForm.Size = new System.Drawing.Size(width - 10, height - 40 - statusStripSize);
                     this.panelMainForm.Location = new System.Drawing.Point(0, 0);
                 }
             }
             else if (this.panelDropDown.Visible)
             {
-                base.Size = new System.Drawing.Size(base.Size.Width - 0x14f, base.Size.Height);
+                base.Size = new System.Drawing.Size(base.Size.Width - 335, base.Size.Height);
                 this.panelDropDown.Visible = false;
                 this.panelMainForm.Visible = true;
-                this.panelMainForm.Size = new System.Drawing.Size(base.Size.Width - 20, base.Size.Height - 40 - 24);
+                this.panelMainForm.Size = new System.Drawing.Size(base.Size.Width - 20, base.Size.Height - 40 - statusStripSize);
                 this.panelMainForm.Location = new System.Drawing.Point(0, 0);
             }
             else
@@ -606,7 +604,7 @@ namespace ELTSnapDeveloper
                 base.Size = new System.Drawing.Size(base.Size.Width, base.Size.Height);
                 this.panelDropDown.Visible = false;
                 this.panelMainForm.Visible = true;
-                this.panelMainForm.Size = new System.Drawing.Size(base.Size.Width - 20, base.Size.Height - 40 - 24);
+                this.panelMainForm.Size = new System.Drawing.Size(base.Size.Width - 20, base.Size.Height - 40 - statusStripSize);
                 this.panelMainForm.Location = new System.Drawing.Point(0, 0);
             }
         }
@@ -627,13 +625,14 @@ namespace ELTSnapDeveloper
             {
                 if (controlNumber == 0)
                 {
-                    bool flag = true;
-                    // flag is false only when a loaded name exists and the rebuilt name equals it.
+                    bool packageNameChanged = true;
+                    // packageNameChanged is false only when a loaded name exists and the rebuilt
+                    // name equals it.
                     if (!(string.IsNullOrWhiteSpace(this._oldPackageName) || !(this.txtPackageName.Text == this._oldPackageName)))
                     {
-                        flag = false;
+                        packageNameChanged = false;
                     }
-                    if (this._validation.FirstKey[0] && (!this._validation.KeyUp(this.txtPackageQualifier, 0) || !flag || !this._validation.UniquePackageName(this.txtPackageName, 0, PackagePatternType.Foreach_Execute_Sql)))
+                    if (this._validation.FirstKey[0] && (!this._validation.KeyUp(this.txtPackageQualifier, 0) || !packageNameChanged || !this._validation.UniquePackageName(this.txtPackageName, 0, PackagePatternType.Foreach_Execute_Sql)))
                     {
                         break;
                     }
