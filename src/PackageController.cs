@@ -261,17 +261,9 @@ namespace ELTSnapDeveloper
                     WorkingDirectory = runSnapWorkingPath
                 };
 
-                // startInfo is the same object as processStart, so these assignments repeat values
-                // already set. Output must stay redirected with UseShellExecute off, or
-                // StandardOutput cannot be read below.
-                ProcessStartInfo startInfo = processStart;
-                startInfo.RedirectStandardOutput = true;
-                startInfo.UseShellExecute = false;
-                startInfo.CreateNoWindow = true;
-
                 using (Process process = new Process())
                 {
-                    process.StartInfo = startInfo;
+                    process.StartInfo = processStart;
                     process.Start();
                     // Standard error is read alongside standard output, so a runner that fills one
                     // pipe while the other is still open cannot block.
@@ -331,14 +323,9 @@ namespace ELTSnapDeveloper
                     WorkingDirectory = runSnapWorkingPath
                 };
 
-                ProcessStartInfo startInfo = processStart;
-                startInfo.RedirectStandardOutput = true;
-                startInfo.UseShellExecute = false;
-                startInfo.CreateNoWindow = true;
-
                 using (Process process = new Process())
                 {
-                    process.StartInfo = startInfo;
+                    process.StartInfo = processStart;
                     process.Start();
                     // Standard error is read alongside standard output, so a runner that fills one
                     // pipe while the other is still open cannot block.
@@ -394,14 +381,9 @@ namespace ELTSnapDeveloper
                     WorkingDirectory = runSnapWorkingPath
                 };
 
-                ProcessStartInfo startInfo = processStart;
-                startInfo.RedirectStandardOutput = true;
-                startInfo.UseShellExecute = false;
-                startInfo.CreateNoWindow = true;
-
                 using (Process process = new Process())
                 {
-                    process.StartInfo = startInfo;
+                    process.StartInfo = processStart;
                     process.Start();
                     // Standard error is read alongside standard output, so a runner that fills one
                     // pipe while the other is still open cannot block.
@@ -965,9 +947,9 @@ namespace ELTSnapDeveloper
                         // A NULL batch_size arrives as DBNull, whose text is empty. TryParse then
                         // fails and the size stays 0. The null check never selects "0" because a
                         // DataRow field is never null.
-                        int num = 0;
-                        int.TryParse(row["batch_size"] != null ? row["batch_size"].ToString() : "0", out num);
-                        package.BatchSize = num;
+                        int batchSize = 0;
+                        int.TryParse(row["batch_size"] != null ? row["batch_size"].ToString() : "0", out batchSize);
+                        package.BatchSize = batchSize;
 
                     }
                 }
@@ -1078,9 +1060,9 @@ namespace ELTSnapDeveloper
                         package.KeepIdentity = (bool)row["keep_identity"];
                         package.PackageName = row["package_name"].ToString();
                         package.UseBulkCopy = (bool)row["use_bulk_copy"];
-                        int num = 0;
-                        int.TryParse(row["batch_size"] != null ? row["batch_size"].ToString() : "0", out num);
-                        package.BatchSize = num;
+                        int batchSize = 0;
+                        int.TryParse(row["batch_size"] != null ? row["batch_size"].ToString() : "0", out batchSize);
+                        package.BatchSize = batchSize;
                     }
                 }
             }
