@@ -90,7 +90,7 @@ namespace ELTSnapDeveloper
         /// </summary>
         /// <param name="sender">The event source.</param>
         /// <param name="e">Event data.</param>
-        private void dgProjects_DoubleClick(object sender, EventArgs e)
+        private void dgProjectRules_DoubleClick(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Ignore;
             EditProjectRule();
@@ -109,9 +109,9 @@ namespace ELTSnapDeveloper
             {
                 // The Guid cast requires cell 0 to hold the constraint id, the column hidden after
                 // each bind.
-                using (var frmAddEditProject = new frmCloneProjectRule((Guid)this.dgProjectRules.SelectedRows[0].Cells[0].Value))
+                using (var frmCloneProjectRule = new frmCloneProjectRule((Guid)this.dgProjectRules.SelectedRows[0].Cells[0].Value))
                 {
-                    if (frmAddEditProject.ShowDialog() == DialogResult.OK)
+                    if (frmCloneProjectRule.ShowDialog() == DialogResult.OK)
                     {
                         LoadData();
                     }
@@ -155,7 +155,7 @@ namespace ELTSnapDeveloper
         /// </summary>
         /// <param name="sender">The event source.</param>
         /// <param name="e">Event data containing the form's close reason and cancellation flag.</param>
-        private void frmDgProject_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDgProjectRules_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Whenever the result is Ignore, the form stays open. This also blocks a title-bar
             // close after any action button. The Close button sets Cancel first, so it can still
@@ -445,7 +445,7 @@ namespace ELTSnapDeveloper
             this.dgProjectRules.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgProjectRules.Size = new Size(661, 449);
             this.dgProjectRules.TabIndex = 6;
-            this.dgProjectRules.DoubleClick += new EventHandler(this.dgProjects_DoubleClick);
+            this.dgProjectRules.DoubleClick += new EventHandler(this.dgProjectRules_DoubleClick);
             // 
             // label1
             // 
@@ -479,7 +479,7 @@ namespace ELTSnapDeveloper
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Configure Project Rule";
-            this.FormClosing += new FormClosingEventHandler(this.frmDgProject_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.frmDgProjectRules_FormClosing);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel2.ResumeLayout(false);
@@ -576,9 +576,9 @@ namespace ELTSnapDeveloper
             {
                 // The clone form receives the project id as text, while the rule clone form
                 // receives a Guid.
-                using (var frmAddEditProject = new frmCloneProject(dgProjects.SelectedRows[0].Cells[0].Value.ToString()))
+                using (var frmCloneProject = new frmCloneProject(dgProjects.SelectedRows[0].Cells[0].Value.ToString()))
                 {
-                    if (frmAddEditProject.ShowDialog() == DialogResult.OK)
+                    if (frmCloneProject.ShowDialog() == DialogResult.OK)
                     {
                         LoadData();
                     }
