@@ -349,13 +349,13 @@ namespace ELTSnapDeveloper
 			{
 				if (controlNumber == 0)
 				{
-					bool uniqueConnectionName = true;
+					bool checkUnique = true;
 					//True if connection name is already in list and hasn't been changed
 					if (_isNew == false && txtConnectionName.Text == _oldConnectionName)
-						uniqueConnectionName = false;
+						checkUnique = false;
 					if (_validation.FirstKey[0])
 						if (!_validation.KeyUp(txtConnectionName, 0) 
-							|| (uniqueConnectionName	//Only check if connection name is unique if it's a new name
+							|| (checkUnique	//Only check if connection name is unique if it's a new name
 							&& !_validation.UniqueConnectionName(txtConnectionName, 0)))//Check if new connection name is already in use
 							break;
 					controlNumber++;

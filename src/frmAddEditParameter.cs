@@ -647,14 +647,14 @@ namespace ELTSnapDeveloper
                 {
                     if (controlNumber == 0) /// Checking Parameter Name (normal) and Key Vault (auto-check).
                     {
-                        bool check = true;
+                        bool checkUnique = true;
 
                         // An edited parameter keeps its own name, so the uniqueness check skips it
                         // to avoid a clash with itself.
                         if (_model != null && txtParameterName.Text == _model.ParameterName)
-                            check = false;
+                            checkUnique = false;
 
-                        if (_validation.FirstKey[0] && (!_validation.KeyUp(txtParameterName, 0) || (check && !_validation.UniqueParameterName(txtParameterName, 0))))
+                        if (_validation.FirstKey[0] && (!_validation.KeyUp(txtParameterName, 0) || (checkUnique && !_validation.UniqueParameterName(txtParameterName, 0))))
                             break;
                         else
                             controlNumber++;

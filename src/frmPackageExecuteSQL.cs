@@ -383,8 +383,8 @@ namespace ELTSnapDeveloper
                 case "Fact Table Merge":
                     SaveData();
 
-                    var packageModel1 = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
-                    using (var frm = new frmQueryConfigFactTableMerge(packageModel1))
+                    var factTableMergeModel = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
+                    using (var frm = new frmQueryConfigFactTableMerge(factTableMergeModel))
                     {
                         var result = frm.ShowDialog();
                         if (result != DialogResult.Cancel)
@@ -401,8 +401,8 @@ namespace ELTSnapDeveloper
                 case "Fact Table Partition":
                     SaveData();
 
-                    var packageModel2 = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
-                    using (var frm = new frmQueryConfigFactTablePartition(packageModel2))
+                    var factTablePartitionModel = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
+                    using (var frm = new frmQueryConfigFactTablePartition(factTablePartitionModel))
                     {
                         var result = frm.ShowDialog();
                         if (result != DialogResult.Cancel)
@@ -418,8 +418,8 @@ namespace ELTSnapDeveloper
                     break;
                 case "Fact Table Switch":
                     SaveData();
-                    var packageModel3 = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
-                    using (var frm = new frmQueryConfigFactTableSwitch(packageModel3))
+                    var factTableSwitchModel = new ExecuteSQLPackageModel { ProjectId = _projectID, PackageName = txtPackageName.Text };
+                    using (var frm = new frmQueryConfigFactTableSwitch(factTableSwitchModel))
                     {
                         var result = frm.ShowDialog();
                         if (result != DialogResult.Cancel)
