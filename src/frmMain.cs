@@ -17,6 +17,7 @@ namespace ELTSnapDeveloper
         private int _projectID = 0;
         private string _serverName, _databaseName;
         private bool _isTemplateGroupChanged = false;
+        private bool _isProjectDataRightClicked = false;
         string _connectionString = ConfigurationManager.ConnectionStrings["ELTSnapConnection"].ToString();
         #endregion
 
@@ -366,6 +367,7 @@ namespace ELTSnapDeveloper
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 txtProgress.Text = string.Empty;
+                _isProjectDataRightClicked = true;
                 // Packages get their own menu with run, add, edit and delete. The other views only
                 // offer Show Dependencies.
                 if (_subMenuClickedItem == "Packages")
@@ -394,6 +396,7 @@ namespace ELTSnapDeveloper
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 txtProgress.Text = string.Empty;
+                _isProjectDataRightClicked = false;
                 if (_subMenuClickedItem == "Packages")
                 {
                     var index = lbAvailableData.IndexFromPoint(e.Location);
@@ -1857,9 +1860,8 @@ namespace ELTSnapDeveloper
             switch (_subMenuClickedItem)
             {
                 case "OleDb Connection":
-                    // A right click on "Available" clears the "In Project" selection, so the
-                    // list that holds a selection is the one that was right-clicked.
-                    if (lbProjectData.SelectedIndex != System.Windows.Forms.ListBox.NoMatches)
+                    // The item shown is the selected one of the list that was right-clicked last.
+                    if (_isProjectDataRightClicked)
                     {
                         using (var frm = new frmWarningConnection(String.Format("Show Dependencies for '{0}'", lbProjectData.GetItemText(lbProjectData.SelectedItem)),
                             this.lbProjectData.GetItemText(this.lbProjectData.SelectedItem), ArgumentTypeEnum.OleDb,
@@ -1880,7 +1882,7 @@ namespace ELTSnapDeveloper
 
                     break;
                 case "SMTP Connection":
-                    if (lbProjectData.SelectedIndex != System.Windows.Forms.ListBox.NoMatches)
+                    if (_isProjectDataRightClicked)
                     {
                         using (var frm = new frmWarningConnection(String.Format("Show Dependencies for '{0}'", lbProjectData.GetItemText(lbProjectData.SelectedItem)),
                             this.lbProjectData.GetItemText(this.lbProjectData.SelectedItem), ArgumentTypeEnum.SMTP,
@@ -1900,7 +1902,7 @@ namespace ELTSnapDeveloper
 
                     break;
                 case "Parameters":
-                    if (lbProjectData.SelectedIndex != System.Windows.Forms.ListBox.NoMatches)
+                    if (_isProjectDataRightClicked)
                     {
                         using (var frm = new frmWarningConnection(String.Format("Show Dependencies for '{0}'", lbProjectData.GetItemText(lbProjectData.SelectedItem)),
                             this.lbProjectData.GetItemText(this.lbProjectData.SelectedItem), ArgumentTypeEnum.Parameter, this._subMenuClickedItem))
@@ -1919,7 +1921,7 @@ namespace ELTSnapDeveloper
                     }
                     break;
                 case "Packages":
-                    if (lbProjectData.SelectedIndex != System.Windows.Forms.ListBox.NoMatches)
+                    if (_isProjectDataRightClicked)
                     {
                         // Display text in the "In Project" package list has the "x, name" form, so
                         // only the part after the comma is passed on. Available packages are
@@ -1944,7 +1946,7 @@ namespace ELTSnapDeveloper
                     }
                     break;
                 case "Environment":
-                    if (lbProjectData.SelectedIndex != System.Windows.Forms.ListBox.NoMatches)
+                    if (_isProjectDataRightClicked)
                     {
                         using (var frm = new frmWarningConnection(String.Format("Show Dependencies for '{0}'", lbProjectData.GetItemText(lbProjectData.SelectedItem)), this.lbProjectData.GetItemText(this.lbProjectData.SelectedItem), ArgumentTypeEnum.Environemnt,
                             this._subMenuClickedItem))

@@ -129,6 +129,7 @@ namespace ELTSnapDeveloper.Tests
             int project = new ProjectController().SaveProject(new ProjectModel { ProjectName = "Project" + tag, TemplateGroup = "Framework Logging" });
             var connections = new ConnectionController();
             connections.SaveOledbConnection(new ConnectionModel { ConnectionName = "In" + tag, ServerName = "s", DatabaseName = "d", Provider = "p", CustomConnectString = "", ProjectId = project });
+            connections.SaveOledbConnection(new ConnectionModel { ConnectionName = "In2" + tag, ServerName = "s", DatabaseName = "d", Provider = "p", CustomConnectString = "", ProjectId = project });
             connections.SaveOledbConnection(new ConnectionModel { ConnectionName = "Out" + tag, ServerName = "s", DatabaseName = "d", Provider = "p", CustomConnectString = "" });
             using (var main = new frmMain())
             {
@@ -137,7 +138,7 @@ namespace ELTSnapDeveloper.Tests
                 Member<ToolStripMenuItem>(main, "oleDbConnections").PerformClick();
                 var inProject = Support.Find<ListBox>(main, "lbProjectData");
                 var available = Support.Find<ListBox>(main, "lbAvailableData");
-                inProject.SelectedIndex = 0;
+                inProject.SelectedIndex = 1;
                 int index = Array.IndexOf(Items(available), "Out" + tag);
                 available.TopIndex = index;
                 var item = available.GetItemRectangle(index);
@@ -245,8 +246,9 @@ namespace ELTSnapDeveloper.Tests
                 Support.WhenShown<frmPackageExecuteSQL>(f => Assert.Equal("Execute SQL - " + name, Support.Find<TextBox>(f, "txtPackageName").Text), () => Member<ToolStripMenuItem>(main, "editToolStripMenuItem").PerformClick());
                 inProject.SelectedIndex = 0;
                 Support.WhenShown<frmRunConfirmationForm>(f => { }, () => Member<ToolStripMenuItem>(main, "runToolStripMenuItem").PerformClick());
-                inProject.SelectedIndex = 0;
+                Support.Raise(inProject, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0));
                 Support.WhenShown<frmWarningConnection>(f => Assert.Single(Support.Column(f, "dgProjects", 0)), () => Member<ToolStripMenuItem>(main, "showDependenciesToolStripMenuItem1").PerformClick());
+                Member<ContextMenuStrip>(main, "cmsConfigureProjectPackage").Close();
                 // With packages selected, the runtime command runs just those.
                 inProject.SelectedIndex = 0;
                 Support.WhenShown<frmCommand>(f => Assert.EndsWith("-packages \"Execute SQL - " + name + "\"", Support.Find<TextBox>(f, "txtCommand").Text), () => Support.Click(main, "btnRuntimeCommand"));
